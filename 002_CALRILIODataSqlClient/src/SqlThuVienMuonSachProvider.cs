@@ -1,0 +1,34 @@
+using System;
+using System.ComponentModel;
+using System.Data.Common;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+using CALRILIO.Data;
+using CALRILIO.Data.Bases;
+using CALRILIO.Entities;
+
+#region Custom using statements
+
+#endregion
+
+namespace CALRILIO.Data.SqlClient
+{	
+	///<summary>
+	/// This class is the Sql Server implementation of the ThuVienMuonSachProviderBase class.
+	///</summary>
+	[CLSCompliant(true)]
+	[DataObject]
+	public class SqlThuVienMuonSachProvider : SqlThuVienMuonSachProviderBase
+	{
+		#region Constructors
+	
+		/// <summary>
+		/// Initializes a new instance of the SqlThuVienMuonSachProvider class.
+		/// </summary>
+        public SqlThuVienMuonSachProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
+			: base(connectionString, useStoredProcedure, providerInvariantName)
+		{            
+        }
+		#endregion
+	}
+}
