@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 using System.Security.Principal;
 using System.Security.Permissions;
 using CALRILIO.Entities.Validation;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 
 using CALRILIO.Entities;
 #endregion
