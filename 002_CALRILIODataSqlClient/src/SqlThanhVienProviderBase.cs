@@ -12,7 +12,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 using CALRILIO.Entities;
 using CALRILIO.Entities.Validation;
-using CALRILIO.Entities.Validation.ConfigurationValidator;
 using CALRILIO.Data;
 using CALRILIO.Data.Bases;
 #endregion

@@ -1,0 +1,13 @@
+using CALRILIO.Entities;
+using CALRILIO.Data;
+
+namespace CALRILIO.Data.Bases
+{
+	///<summary>
+	/// The base class for the DatabaseLayer classes of the <see cref="ThuVienCtxb"/> entity.
+	/// A DatabaseLayer class encapsulates and implements all the data access code for the entity.
+	///</summary>
+	public abstract class ThuVienCtxbProviderBase : ThuVienCtxbProviderBaseCore
+	{
+	} // end class
+} // end namespace

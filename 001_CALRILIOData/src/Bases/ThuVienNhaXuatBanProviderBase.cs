@@ -1,0 +1,17 @@
+using CALRILIO.Entities;
+using CALRILIO.Data;
+
+namespace CALRILIO.Data.Bases
+{
+	///<summary>
+	/// The base class which provides the strongly typed methods to interface with the datasource using the repository pattern.
+	///</summary>
+	public abstract class ThuVienNhaXuatBanProviderBase : ThuVienNhaXuatBanProviderBaseCore
+	{
+		/// <summary>
+		/// Initializes a new instance of the ThuVienNhaXuatBanProviderBase class.
+		/// </summary>
+		protected ThuVienNhaXuatBanProviderBase() : base()
+		{}
+	} // end class
+} // end namespace

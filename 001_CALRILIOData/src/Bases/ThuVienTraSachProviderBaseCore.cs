@@ -1,0 +1,440 @@
+#region Using Directives
+using System;
+using System.Data;
+using System.Collections.Generic;
+using System.Text;
+
+using CALRILIO.Entities;
+using CALRILIO.Data;
+#endregion
+
+namespace CALRILIO.Data.Bases
+{
+	///<summary>
+	/// This class is the base class for any <see cref="ThuVienTraSachProviderBase"/> implementation.
+	/// It exposes predefined queries to access database and serialization tasks for the <see cref="ThuVienTraSach"/> class.
+	///</summary>
+	///<remarks>
+	/// Some of the Queries are actually implemented in this class, the derived ones only implement the abstract ones.
+	///</remarks>
+	public abstract class ThuVienTraSachProviderBaseCore : EntityProviderBase<CALRILIO.Entities.ThuVienTraSach, CALRILIO.Entities.ThuVienTraSachKey>
+	{
+		#region Get By Foreign Key Functions
+
+		#region GetByMaSinhVien
+
+		/// <summary>
+		/// 	Gets rows from the datasource based on the MaSinhVien foreign key.
+		/// </summary>
+		/// <param name="_maSinhVien">Mã sinh viên</param>
+		/// <returns>A <see cref="TList&lt;ThuVienTraSach&gt;"/> class.</returns>
+		public CALRILIO.Entities.TList<ThuVienTraSach> GetByMaSinhVien(System.String _maSinhVien)
+		{
+			int count = -1;
+			return GetByMaSinhVien(null, _maSinhVien, 0, int.MaxValue, out count);
+		}
+
+		/// <summary>
+		/// 	Gets rows from the datasource based on the MaSinhVien foreign key.
+		/// </summary>
+		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
+		/// <param name="_maSinhVien">Mã sinh viên</param>
+		/// <returns>A <see cref="TList&lt;ThuVienTraSach&gt;"/> class.</returns>
+		public CALRILIO.Entities.TList<ThuVienTraSach> GetByMaSinhVien(TransactionManager transactionManager, System.String _maSinhVien)
+		{
+			int count = -1;
+			return GetByMaSinhVien(transactionManager, _maSinhVien, 0, int.MaxValue, out count);
+		}
+
+		/// <summary>
+		/// 	Gets rows from the datasource based on the MaSinhVien foreign key.
+		/// </summary>
+		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
+		/// <param name="_maSinhVien">Mã sinh viên</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <returns>A <see cref="TList&lt;ThuVienTraSach&gt;"/> class.</returns>
+		public CALRILIO.Entities.TList<ThuVienTraSach> GetByMaSinhVien(TransactionManager transactionManager, System.String _maSinhVien, int start, int pageLength)
+		{
+			int count = -1;
+			return GetByMaSinhVien(transactionManager, _maSinhVien, start, pageLength, out count);
+		}
+
+		/// <summary>
+		/// 	Gets rows from the datasource based on the MaSinhVien foreign key.
+		/// </summary>
+		/// <param name="_maSinhVien">Mã sinh viên</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <returns>A <see cref="TList&lt;ThuVienTraSach&gt;"/> class.</returns>
+		public CALRILIO.Entities.TList<ThuVienTraSach> GetByMaSinhVien(System.String _maSinhVien, int start, int pageLength)
+		{
+			int count = -1;
+			return GetByMaSinhVien(null, _maSinhVien, start, pageLength, out count);
+		}
+
+		/// <summary>
+		/// 	Gets rows from the datasource based on the MaSinhVien foreign key.
+		/// </summary>
+		/// <param name="_maSinhVien">Mã sinh viên</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="count">out parameter to get total records for query</param>
+		/// <returns>A <see cref="TList&lt;ThuVienTraSach&gt;"/> class.</returns>
+		public CALRILIO.Entities.TList<ThuVienTraSach> GetByMaSinhVien(System.String _maSinhVien, int start, int pageLength, out int count)
+		{
+			return GetByMaSinhVien(null, _maSinhVien, start, pageLength, out count);
+		}
+
+		/// <summary>
+		/// 	Gets rows from the datasource based on the MaSinhVien foreign key.
+		/// </summary>
+		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
+		/// <param name="_maSinhVien">Mã sinh viên</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="count">out parameter to get total records for query</param>
+		/// <returns>A <see cref="TList&lt;ThuVienTraSach&gt;"/> class.</returns>
+		public abstract CALRILIO.Entities.TList<ThuVienTraSach> GetByMaSinhVien(TransactionManager transactionManager, System.String _maSinhVien, int start, int pageLength, out int count);
+		#endregion GetByMaSinhVien
+
+		#endregion
+
+		#region Get By Index Functions
+
+		/// <summary>
+		/// 	Gets a row from the DataSource based on its primary key.
+		/// </summary>
+		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
+		/// <param name="key">The unique identifier of the row to retrieve.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <returns>Returns an instance of the Entity class.</returns>
+		public override CALRILIO.Entities.ThuVienTraSach Get(TransactionManager transactionManager, CALRILIO.Entities.ThuVienTraSachKey key, int start, int pageLength)
+		{
+			return GetById(transactionManager, key.Id, start, pageLength);
+		}
+
+		#region GetById
+
+		/// <summary>
+		///		Retrieve an item By this unique index.
+		/// </summary>
+		/// <param name="_id">Primary Key.</param>
+		/// <returns>Returns a <see cref="CALRILIO.Entities.ThuVienTraSach"/> instance.</returns>
+		public CALRILIO.Entities.ThuVienTraSach GetById(System.Int32 _id)
+		{
+			int count = -1;
+			return GetById(null, _id, 0, int.MaxValue, out count);
+		}
+
+		/// <summary>
+		///		Retrieve an item By this unique index.
+		/// </summary>
+		/// <param name="_id">Primary Key.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <returns>Returns a <see cref="CALRILIO.Entities.ThuVienTraSach"/> instance.</returns>
+		public CALRILIO.Entities.ThuVienTraSach GetById(System.Int32 _id, int start, int pageLength)
+		{
+			int count = -1;
+			return GetById(null, _id, start, pageLength, out count);
+		}
+
+		/// <summary>
+		///		Retrieve an item By this unique index.
+		/// </summary>
+		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
+		/// <param name="_id">Primary Key.</param>
+		/// <returns>Returns a <see cref="CALRILIO.Entities.ThuVienTraSach"/> instance.</returns>
+		public CALRILIO.Entities.ThuVienTraSach GetById(TransactionManager transactionManager, System.Int32 _id)
+		{
+			int count = -1;
+			return GetById(transactionManager, _id, 0, int.MaxValue, out count);
+		}
+
+		/// <summary>
+		///		Retrieve an item By this unique index.
+		/// </summary>
+		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
+		/// <param name="_id">Primary Key.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <returns>Returns a <see cref="CALRILIO.Entities.ThuVienTraSach"/> instance.</returns>
+		public CALRILIO.Entities.ThuVienTraSach GetById(TransactionManager transactionManager, System.Int32 _id, int start, int pageLength)
+		{
+			int count = -1;
+			return GetById(transactionManager, _id, start, pageLength, out count);
+		}
+
+		/// <summary>
+		///		Retrieve an item By this unique index.
+		/// </summary>
+		/// <param name="_id">Primary Key.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="count">out parameter to get total records for query</param>
+		/// <returns>Returns a <see cref="CALRILIO.Entities.ThuVienTraSach"/> instance.</returns>
+		public CALRILIO.Entities.ThuVienTraSach GetById(System.Int32 _id, int start, int pageLength, out int count)
+		{
+			return GetById(null, _id, start, pageLength, out count);
+		}
+
+		/// <summary>
+		///		Retrieve an item By this unique index.
+		/// </summary>
+		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
+		/// <param name="_id">Primary Key.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="count">out parameter to get total records for query</param>
+		/// <returns>Returns a <see cref="CALRILIO.Entities.ThuVienTraSach"/> instance.</returns>
+		public abstract CALRILIO.Entities.ThuVienTraSach GetById(TransactionManager transactionManager, System.Int32 _id, int start, int pageLength, out int count);
+		#endregion GetById
+
+		#endregion
+
+		#region Delete Functions
+
+		/// <summary>
+		///		Deletes a <see cref="CALRILIO.Entities.ThuVienTraSach"/> instance.
+		/// </summary>
+		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
+		/// <param name="key">The unique identifier of the row to delete.</param>
+		public override bool Delete(TransactionManager transactionManager, CALRILIO.Entities.ThuVienTraSachKey key)
+		{
+			return Delete(transactionManager, key.Id);
+		}
+
+		/// <summary>
+		///		Deletes a <see cref="CALRILIO.Entities.ThuVienTraSach"/> instance.
+		/// </summary>
+		/// <param name="_id">Primary Key.</param>
+		public bool Delete(System.Int32 _id)
+		{
+			return Delete(null, _id);
+		}
+
+		/// <summary>
+		///		Deletes a <see cref="CALRILIO.Entities.ThuVienTraSach"/> instance.
+		/// </summary>
+		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
+		/// <param name="_id">Primary Key.</param>
+		public abstract bool Delete(TransactionManager transactionManager, System.Int32 _id);
+
+		#endregion
+
+		#region Fill
+
+		/// <summary>
+		/// Fills a <see cref="TList&lt;ThuVienTraSach&gt;"/> from the <see cref="System.Data.IDataReader"/>.
+		/// </summary>
+		/// <param name="reader">An <see cref="System.Data.IDataReader"/> object as the reading source.</param>
+		/// <param name="rows">The collection object as the refresh target.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <returns>The <paramref name="rows"/> collection.</returns>
+		public static TList<ThuVienTraSach> Fill(IDataReader reader, TList<ThuVienTraSach> rows, int start, int pageLength)
+		{
+			NetTiersProvider currentProvider = DataRepository.Provider;
+			bool useEntityFactory = currentProvider.UseEntityFactory;
+			bool enableEntityTracking = currentProvider.EnableEntityTracking;
+			LoadPolicy currentLoadPolicy = currentProvider.CurrentLoadPolicy;
+			Type entityCreationFactoryType = currentProvider.EntityCreationalFactoryType;
+
+			// skip initial results
+			for(int i = 0; i < start; i++)
+				if (!reader.Read()) return rows; // no data
+
+			for(int i = 0; i < pageLength; i++)
+			{
+				if (!reader.Read()) break; // we are done
+
+				// create the instance to fill
+				string key = null;
+
+				ThuVienTraSach c = null;
+				if (useEntityFactory)
+				{
+					// The tracking key is the type name, a pipe and the primary key, for example "ThuVienTraSach|42".
+					key = new System.Text.StringBuilder("ThuVienTraSach")
+					.Append("|").Append((System.Int32)reader[((int)ThuVienTraSachColumn.Id - 1)]).ToString();
+					c = EntityManager.LocateOrCreate<ThuVienTraSach>(
+					key.ToString(), // EntityTrackingKey
+					"ThuVienTraSach",	//Creational Type
+					entityCreationFactoryType, // Factory used to create entity
+					enableEntityTracking); // Should track entity?
+				}
+				else
+				{
+					c = new ThuVienTraSach();
+				}
+
+				// fill new entities, unchanged entities when changes are preserved, and changed entities when changes are discarded
+				if (!enableEntityTracking ||
+					c.EntityState == EntityState.Added ||
+					enableEntityTracking && (currentLoadPolicy == LoadPolicy.PreserveChanges && c.EntityState == EntityState.Unchanged || currentLoadPolicy == LoadPolicy.DiscardChanges && c.EntityState != EntityState.Unchanged)
+				)
+				{
+					c.SuppressEntityEvents = true; // To prevent Property Changed being fired
+					// Column ordinals are the column enum value minus one.
+					c.Id = (System.Int32)reader[((int)ThuVienTraSachColumn.Id - 1)];
+					// OriginalId keeps the key as loaded; Update finds the row by it.
+					c.OriginalId = c.Id;
+					c.MaSinhVien = (System.String)reader[((int)ThuVienTraSachColumn.MaSinhVien - 1)];
+					c.NgayTra = (System.DateTime)reader[((int)ThuVienTraSachColumn.NgayTra - 1)];
+					c.GhiChu = (reader.IsDBNull(((int)ThuVienTraSachColumn.GhiChu - 1)))?null:(System.String)reader[((int)ThuVienTraSachColumn.GhiChu - 1)];
+					c.EntityTrackingKey = key;
+					c.AcceptChanges();
+					c.SuppressEntityEvents = false;	// Turn property change events back on
+				}//End changeStateSwitch
+
+				rows.Add(c);
+			}//End Pagelength loop
+			return rows;
+		}//End Page
+		#endregion
+
+		#region RefreshEntity
+		/// <summary>
+		/// Refreshes the <see cref="CALRILIO.Entities.ThuVienTraSach"/> object from the <see cref="System.Data.IDataReader"/>.
+		/// </summary>
+		/// <param name="reader">An <see cref="System.Data.IDataReader"/> object as the reader source for entity.</param>
+		/// <param name="entity">A <see cref="CALRILIO.Entities.ThuVienTraSach"/> object.</param>
+		public static void RefreshEntity(IDataReader reader, ThuVienTraSach entity)
+		{
+			// Reads at most one row; an empty reader leaves the entity as it was.
+			if (!reader.Read()) return;
+
+			entity.Id = (System.Int32)reader[((int)ThuVienTraSachColumn.Id - 1)];
+			entity.OriginalId = (System.Int32)reader["Id"];
+			entity.MaSinhVien = (System.String)reader[((int)ThuVienTraSachColumn.MaSinhVien - 1)];
+			entity.NgayTra = (System.DateTime)reader[((int)ThuVienTraSachColumn.NgayTra - 1)];
+			entity.GhiChu = (reader.IsDBNull(((int)ThuVienTraSachColumn.GhiChu - 1)))?null:(System.String)reader[((int)ThuVienTraSachColumn.GhiChu - 1)];
+			entity.AcceptChanges();
+		}//End RefreshEntity
+		#endregion
+
+		#region RefreshEntity
+		/// <summary>
+		/// Refreshes the <see cref="CALRILIO.Entities.ThuVienTraSach"/> object from the <see cref="System.Data.DataSet"/>.
+		/// </summary>
+		/// <param name="dataSet"> A <see cref="System.Data.DataSet"/> object as the data source for entity.</param>
+		/// <param name="entity">A <see cref="CALRILIO.Entities.ThuVienTraSach"/> object.</param>
+		public static void RefreshEntity(DataSet dataSet, ThuVienTraSach entity)
+		{
+			// Only the first row of the first table is used.
+			DataRow dataRow = dataSet.Tables[0].Rows[0];
+
+			entity.Id = (System.Int32) dataRow["Id"];
+			entity.OriginalId = (System.Int32) dataRow["Id"];
+			entity.MaSinhVien = (System.String) dataRow["MaSinhVien"];
+			entity.NgayTra = (System.DateTime) dataRow["NgayTra"];
+			entity.GhiChu = Convert.IsDBNull(dataRow["GhiChu"]) ? null : (System.String) dataRow["GhiChu"];
+			entity.AcceptChanges();
+		}
+		#endregion
+
+		#region DeepLoad Methods
+
+		/// <summary>
+		/// Deep Loads the <see cref="CALRILIO.Entities.ThuVienTraSach"/> object with criteria based of the child
+		/// property collections only N Level Down
+		/// </summary>
+		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
+		/// <param name="entity">The <see cref="CALRILIO.Entities.ThuVienTraSach"/> object to load.</param>
+		/// <param name="deep">Boolean. False will not cascade deeply.</param>
+		/// <param name="deepLoadType">DeepLoad Type</param>
+		/// <param name="childTypes">Type[]. Array of Types to load, all others will be skipped.</param>
+		/// <param name="innerList">Collection of all objects currently being loaded within a DeepLoad command. Prevents recursive loading.</param>
+		public override void DeepLoad(TransactionManager transactionManager, CALRILIO.Entities.ThuVienTraSach entity, bool deep, DeepLoadType deepLoadType, System.Type[] childTypes, DeepSession innerList)
+		{
+			if (entity == null)
+				return;
+
+			#region ThuVienDocGia
+			// A source already attached to the entity is kept and not reloaded.
+			if (CanDeepLoad(entity, "ThuVienDocGia|MaSinhVienSource", deepLoadType, innerList)
+				&& entity.MaSinhVienSource == null)
+			{
+				object[] pkItems = new object[1];
+				pkItems[0] = entity.MaSinhVien;
+				// A tracked instance is reused before querying.
+				CALRILIO.Entities.ThuVienDocGia tmpEntity = EntityManager.LocateEntity<CALRILIO.Entities.ThuVienDocGia>(EntityLocator.ConstructKeyFromPkItems(typeof(CALRILIO.Entities.ThuVienDocGia), pkItems), DataRepository.Provider.EnableEntityTracking);
+				if (tmpEntity != null)
+					entity.MaSinhVienSource = tmpEntity;
+				else
+					entity.MaSinhVienSource = DataRepository.ThuVienDocGiaProvider.GetByMaSinhVien(transactionManager, entity.MaSinhVien);
+
+				if (deep && entity.MaSinhVienSource != null)
+				{
+					// The source is loaded without its child collections.
+					innerList.SkipChildren = true;
+					DataRepository.ThuVienDocGiaProvider.DeepLoad(transactionManager, entity.MaSinhVienSource, deep, deepLoadType, childTypes, innerList);
+					innerList.SkipChildren = false;
+				}
+			}
+			#endregion
+
+			Dictionary<string, KeyValuePair<Delegate, object>> collectionsToDeepLoad = new Dictionary<string, KeyValuePair<Delegate, object>>();
+
+			// Execute all the deep load delegates
+			foreach(KeyValuePair<Delegate, object> pair in collectionsToDeepLoad.Values)
+			{
+				pair.Key.DynamicInvoke((object[])pair.Value);
+			}
+			collectionsToDeepLoad = null;
+		}
+		#endregion DeepLoad Methods
+
+		#region DeepSave Methods
+
+		/// <summary>
+		/// Deep Save the entire object graph of the <see cref="CALRILIO.Entities.ThuVienTraSach"/> object.
+		/// </summary>
+		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
+		/// <param name="entity">A <see cref="CALRILIO.Entities.ThuVienTraSach"/> instance</param>
+		/// <param name="deepSaveType">Type of deep save being performed</param>
+		/// <param name="childTypes">Type[]. Array of Types to save, all others will be skipped.</param>
+		/// <param name="innerList">Collection of all objects currently being saved within a DeepSave command. Prevents recursive saving.</param>
+		/// <returns>Returns true if the entity is not null.</returns>
+		public override bool DeepSave(TransactionManager transactionManager, CALRILIO.Entities.ThuVienTraSach entity, DeepSaveType deepSaveType, System.Type[] childTypes, DeepSession innerList)
+		{
+			// can't save null
+			if (entity == null)
+				return false;
+
+			#region ThuVienDocGia
+			// The source is saved before this row, and its key is copied into the foreign key.
+			if (CanDeepSave(entity, "ThuVienDocGia|MaSinhVienSource", deepSaveType, innerList))
+			{
+				if (entity.MaSinhVienSource != null)
+				{
+					DataRepository.ThuVienDocGiaProvider.Save(transactionManager, entity.MaSinhVienSource);
+					entity.MaSinhVien = entity.MaSinhVienSource.MaSinhVien;
+				}
+			}
+			#endregion
+
+			// Save Root Node only once
+			if (!entity.IsDeleted)
+				Save(transactionManager, entity);
+
+			Dictionary<string, KeyValuePair<Delegate, object>> collectionsToDeepSave = new Dictionary<string, KeyValuePair<Delegate, object>>();
+
+			// Execute all the deep save delegates
+			foreach(KeyValuePair<Delegate, object> pair in collectionsToDeepSave.Values)
+			{
+				pair.Key.DynamicInvoke((object[])pair.Value);
+			}
+
+			// A deleted row is saved only after the delegates have run.
+			if (entity.IsDeleted)
+				Save(transactionManager, entity);
+
+			collectionsToDeepSave = null;
+			return true;
+		}
+		#endregion DeepSave Methods
+	} // end class
+} // end namespace
