@@ -237,9 +237,9 @@ namespace CALRILIO.Data.SqlClient
 				// procedure still returns every matching row.
 				ThuVienTacGiaProviderBaseCore.Fill(reader, rptList, start, pageLength); 
 				
-				// This mirrors the other readers in the class: count is read only when NextResult
-				// returns false, and otherwise it keeps its prior value.
-				if (!reader.NextResult())
+				// As in the other providers, count is read only when NextResult finds a second result
+				// (the total), and otherwise it keeps its prior value.
+				if (reader.NextResult())
 				{ 
 					if (reader.Read()) 
 					{
@@ -315,7 +315,7 @@ namespace CALRILIO.Data.SqlClient
 				// same NextResult condition as the other readers.
 				count = rptList.Count;
 				
-				if (!reader.NextResult())
+				if (reader.NextResult())
 				{ 
 					if (reader.Read()) 
 					{
@@ -369,7 +369,7 @@ namespace CALRILIO.Data.SqlClient
 				
 				ThuVienTacGiaProviderBaseCore.Fill(reader, rptList, start, pageLength); 
 				count = -1; 
-				if (!reader.NextResult())
+				if (reader.NextResult())
 				{ 
 					if (reader.Read()) 
 					{ 
@@ -432,7 +432,7 @@ namespace CALRILIO.Data.SqlClient
 				ThuVienTacGiaProviderBaseCore.Fill(reader, rptList, 0, int.MaxValue); 
 				count = rptList.Count;
 				
-				if (!reader.NextResult())
+				if (reader.NextResult())
 				{ 
 					if (reader.Read()) 
 					{
@@ -491,7 +491,7 @@ namespace CALRILIO.Data.SqlClient
 				// values that skip it makes the method return null even though the row exists.
 				ThuVienTacGiaProviderBaseCore.Fill(reader, rptList, start, pageLength); 
 				count = -1; 
-				if (!reader.NextResult())
+				if (reader.NextResult())
 				{ 
 					if (reader.Read()) 
 					{ 
