@@ -14,7 +14,6 @@ namespace CALRILIO.Data
 	public class TransactionManager
 	{
 		#region Variables
-		private readonly string connectionString;
 		private readonly Database database;
 		private DbConnection connection;
 		private DbTransaction transaction;
@@ -27,28 +26,11 @@ namespace CALRILIO.Data
 		/// <param name="connectionString">The connection string.</param>
 		public TransactionManager(string connectionString)
 		{
-			this.connectionString = connectionString;
 			this.database = new SqlDatabase(connectionString);
 		}
 		#endregion
 
 		#region Properties
-		/// <summary>
-		/// The connection string.
-		/// </summary>
-		public string ConnectionString
-		{
-			get { return this.connectionString; }
-		}
-
-		/// <summary>
-		/// The database the connection is made for.
-		/// </summary>
-		public Database Database
-		{
-			get { return this.database; }
-		}
-
 		/// <summary>
 		/// True between <see cref="BeginTransaction"/> and <see cref="Commit"/> or <see cref="Rollback"/>.
 		/// </summary>
