@@ -280,14 +280,6 @@ namespace CALRILIO.Data.Bases
 				return;
 			
 			// The HinhAnhCollection is not loaded: no provider serves HinhAnh.
-			Dictionary<string, KeyValuePair<Delegate, object>> deepHandles = new Dictionary<string, KeyValuePair<Delegate, object>>();
-
-			// fire all collected deep load handlers
-			foreach (KeyValuePair<Delegate, object> pair in deepHandles.Values)
-			{
-				pair.Key.DynamicInvoke((object[])pair.Value);
-			}
-			deepHandles = null;
 		}
 		#endregion 
 		
@@ -308,24 +300,10 @@ namespace CALRILIO.Data.Bases
 			if (entity == null)
 				return false;
 			
-			// Save Root Node only once
-			if (!entity.IsDeleted)
-				Save(transactionManager, entity);
-			
 			// The HinhAnhCollection is not saved: no provider serves HinhAnh.
-			Dictionary<string, KeyValuePair<Delegate, object>> deepHandles = new Dictionary<string, KeyValuePair<Delegate, object>>();
-
-			// fire all collected deep save handlers
-			foreach (KeyValuePair<Delegate, object> pair in deepHandles.Values)
-			{
-				pair.Key.DynamicInvoke((object[])pair.Value);
-			}
+			// With no child rows to order against, the root is saved once, deleted or not.
+			Save(transactionManager, entity);
 			
-			// A deleted root is saved only after the handlers have run.
-			if (entity.IsDeleted)
-				Save(transactionManager, entity);
-			
-			deepHandles = null;
 			return true;
 		}
 		#endregion

@@ -364,14 +364,6 @@ namespace CALRILIO.Data.Bases
 				return;
 			
 			// The member kind (LoaiThanhVien) is not loaded: the entity holds no source for it.
-			Dictionary<string, KeyValuePair<Delegate, object>> deepHandles = new Dictionary<string, KeyValuePair<Delegate, object>>();
-
-			// fire all collected deep load handlers
-			foreach (KeyValuePair<Delegate, object> pair in deepHandles.Values)
-			{
-				pair.Key.DynamicInvoke((object[])pair.Value);
-			}
-			deepHandles = null;
 		}
 		#endregion 
 		
@@ -392,24 +384,10 @@ namespace CALRILIO.Data.Bases
 			if (entity == null)
 				return false;
 			
-			// Save Root Node only once
-			if (!entity.IsDeleted)
-				Save(transactionManager, entity);
-			
 			// The member kind (LoaiThanhVien) is not saved: the entity holds no source for it.
-			Dictionary<string, KeyValuePair<Delegate, object>> deepHandles = new Dictionary<string, KeyValuePair<Delegate, object>>();
-
-			// fire all collected deep save handlers
-			foreach (KeyValuePair<Delegate, object> pair in deepHandles.Values)
-			{
-				pair.Key.DynamicInvoke((object[])pair.Value);
-			}
+			// With no child rows to order against, the root is saved once, deleted or not.
+			Save(transactionManager, entity);
 			
-			// A deleted root is saved only after the handlers have run.
-			if (entity.IsDeleted)
-				Save(transactionManager, entity);
-			
-			deepHandles = null;
 			return true;
 		}
 		#endregion

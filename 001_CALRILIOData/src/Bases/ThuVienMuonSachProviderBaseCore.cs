@@ -372,14 +372,6 @@ namespace CALRILIO.Data.Bases
 			}
 			#endregion
 
-			Dictionary<string, KeyValuePair<Delegate, object>> collectionsToDeepLoad = new Dictionary<string, KeyValuePair<Delegate, object>>();
-
-			// Execute all the deep load delegates
-			foreach(KeyValuePair<Delegate, object> pair in collectionsToDeepLoad.Values)
-			{
-				pair.Key.DynamicInvoke((object[])pair.Value);
-			}
-			collectionsToDeepLoad = null;
 		}
 		#endregion DeepLoad Methods
 
@@ -412,23 +404,9 @@ namespace CALRILIO.Data.Bases
 			}
 			#endregion
 
-			// Save Root Node only once
-			if (!entity.IsDeleted)
-				Save(transactionManager, entity);
+			// With no child rows to order against, the root is saved once, deleted or not.
+			Save(transactionManager, entity);
 
-			Dictionary<string, KeyValuePair<Delegate, object>> collectionsToDeepSave = new Dictionary<string, KeyValuePair<Delegate, object>>();
-
-			// Execute all the deep save delegates
-			foreach(KeyValuePair<Delegate, object> pair in collectionsToDeepSave.Values)
-			{
-				pair.Key.DynamicInvoke((object[])pair.Value);
-			}
-
-			// A deleted row is saved only after the delegates have run.
-			if (entity.IsDeleted)
-				Save(transactionManager, entity);
-
-			collectionsToDeepSave = null;
 			return true;
 		}
 		#endregion DeepSave Methods
