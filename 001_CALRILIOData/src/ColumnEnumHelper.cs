@@ -8,14 +8,14 @@ using CALRILIO.Entities;
 namespace CALRILIO.Data
 {
 	/// <summary>
-	/// Reads the <see cref="ColumnEnumAttribute"/> of a column enum value, for the filter and sort builders.
+	/// Reads the <see cref="ColumnEnumAttribute"/> of a column enum value, for the filter and sort builders and the dynamic find.
 	/// </summary>
-	internal static class ColumnEnumHelper
+	public static class ColumnEnumHelper
 	{
 		/// <summary>
 		/// Gets the <see cref="ColumnEnumAttribute"/> on the enum member <paramref name="column"/>.
 		/// </summary>
-		internal static ColumnEnumAttribute GetColumnEnum(object column)
+		public static ColumnEnumAttribute GetColumnEnum(object column)
 		{
 			FieldInfo field = column.GetType().GetField(column.ToString());
 			return (ColumnEnumAttribute)Attribute.GetCustomAttribute(field, typeof(ColumnEnumAttribute));

@@ -4,12 +4,10 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
-using System.Reflection;
 using System.Text;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-using CALRILIO.Entities;
 
 #endregion
 
@@ -54,9 +52,7 @@ namespace CALRILIO.Data.SqlClient
 			List<string> columns = new List<string>();
 			foreach (object value in Enum.GetValues(columnEnum))
 			{
-				FieldInfo field = columnEnum.GetField(Enum.GetName(columnEnum, value));
-				ColumnEnumAttribute column = (ColumnEnumAttribute)Attribute.GetCustomAttribute(field, typeof(ColumnEnumAttribute));
-				columns.Add(column.Name);
+				columns.Add(ColumnEnumHelper.GetColumnEnum(value).Name);
 			}
 
 			string where = string.Empty;
