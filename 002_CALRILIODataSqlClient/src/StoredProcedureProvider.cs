@@ -8,7 +8,6 @@ using System.Text;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
-
 #endregion
 
 namespace CALRILIO.Data.SqlClient
