@@ -544,7 +544,14 @@ public SqlBoSuuTapProviderBase() {}
 
 				dataSource.Rows.Add(row);
 			}
-			copy.WriteToServer(dataSource);
+			try
+			{
+				copy.WriteToServer(dataSource);
+			}
+			finally
+			{
+				copy.Close();
+			}
 			
 			foreach(BoSuuTap entity in entities)
 			{

@@ -680,7 +680,14 @@ namespace CALRILIO.Data.SqlClient
 				dataTable.Rows.Add(row);
 			}
 
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			// Always accept our changes.
 			foreach (ChiTietLichTuan entity in entities)
 			{

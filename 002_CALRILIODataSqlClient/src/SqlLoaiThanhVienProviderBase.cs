@@ -564,7 +564,14 @@ namespace CALRILIO.Data.SqlClient
 				dataReader.Rows.Add(row);
 			}
 			
-			bulkCopy.WriteToServer(dataReader);
+			try
+			{
+				bulkCopy.WriteToServer(dataReader);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach(LoaiThanhVien entity in entities)
 			{			

@@ -714,7 +714,14 @@ namespace CALRILIO.Data.SqlClient
 			
 			// If this throws, no entity has had AcceptChanges called, so all states stay as they
 			// were.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// A second pass runs so states change only after the whole write has succeeded.
 			foreach (ThanhVien entity in entities)

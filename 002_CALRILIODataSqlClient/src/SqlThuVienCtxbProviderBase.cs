@@ -687,7 +687,14 @@ namespace CALRILIO.Data.SqlClient
 			}
 
 			// If the copy fails, the loop below never runs, so no entity is marked as saved.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			foreach (ThuVienCtxb entity in entities)
 			{

@@ -588,7 +588,14 @@ namespace CALRILIO.Data.SqlClient
 			}
 			// If WriteToServer throws, the loop below never runs, and no entity is marked as
 			// accepted.
-			sqlBulkCopy.WriteToServer(dataTable);
+			try
+			{
+				sqlBulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				sqlBulkCopy.Close();
+			}
 			foreach (ThuVienDocGia entity in entities)
 			{
 			    if (entity.EntityState != EntityState.Added)

@@ -574,7 +574,14 @@ namespace CALRILIO.Data.SqlClient
 
 				dataSource.Rows.Add(row);
 			}
-			copy.WriteToServer(dataSource);
+			try
+			{
+				copy.WriteToServer(dataSource);
+			}
+			finally
+			{
+				copy.Close();
+			}
 			
 			foreach(ThuVienMuonSach entity in entities)
 			{

@@ -504,7 +504,14 @@ namespace CALRILIO.Data.SqlClient
 
 				dataSource.Rows.Add(row);
 			}
-			copy.WriteToServer(dataSource);
+			try
+			{
+				copy.WriteToServer(dataSource);
+			}
+			finally
+			{
+				copy.Close();
+			}
 			
 			foreach(ThuVienNhaXuatBan entity in entities)
 			{

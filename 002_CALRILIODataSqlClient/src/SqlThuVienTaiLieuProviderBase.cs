@@ -592,7 +592,14 @@ namespace CALRILIO.Data.SqlClient
 
 				dataSource.Rows.Add(row);
 			}
-			copy.WriteToServer(dataSource);
+			try
+			{
+				copy.WriteToServer(dataSource);
+			}
+			finally
+			{
+				copy.Close();
+			}
 			
 			foreach(ThuVienTaiLieu entity in entities)
 			{

@@ -649,7 +649,14 @@ namespace CALRILIO.Data.SqlClient
 			
 			// AcceptChanges runs only after this write succeeds. If it throws, the entities keep
 			// their Added state and can be sent again.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			//loop through the ThuVienTraSach objects and update the original values
 			foreach (ThuVienTraSach entity in entities)
 			{

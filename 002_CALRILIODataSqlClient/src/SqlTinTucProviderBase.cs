@@ -934,7 +934,14 @@ namespace CALRILIO.Data.SqlClient
 			
 			// Writes every row in one call; if it throws, no entity below is accepted and all stay
 			// in the Added state.
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Accept Changes
 			foreach (TinTuc entity in entities)

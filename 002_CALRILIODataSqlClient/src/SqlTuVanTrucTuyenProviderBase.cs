@@ -611,7 +611,14 @@ namespace CALRILIO.Data.SqlClient
 			
 			// WriteToServer sends every row in one call. If it throws, no entity is accepted, so
 			// all of them stay in the Added state and can be retried.
-			bulkCopy.WriteToServer(_dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(_dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Fast Forward the Entities so they can be re-used
 			foreach(TuVanTrucTuyen entity in entities)

@@ -591,7 +591,14 @@ row["NamSinh"] = System.DBNull.Value;
 				table.Rows.Add(row);
 			}
 			
-			bulkCopy.WriteToServer(table);
+			try
+			{
+				bulkCopy.WriteToServer(table);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// Added entities are marked accepted only after WriteToServer succeeds, so a failed
 			// copy leaves their state unchanged for a retry.
