@@ -101,12 +101,14 @@ namespace CALRILIO.Tests
 				assertRows(both, getByParent(first));
 
 			// Find with a where text finds the first; Find with filter parameters and GetPaged with a filter's
-			// where text give the rows in the sort's order and the total count.
+			// where text give the rows (or a page of them) in the sort's order and the total count.
 			assertRows(new string[] { show(first) }, provider.Find(null, findWhere(first), 0, int.MaxValue, out count));
 			filter.Append(group, groupValue);
 			query.Append(group, groupValue);
 			sort.AppendDESC(key);
 			assertRows(new string[] { show(second), show(first) }, provider.Find(null, query, sort.ToString(), 0, 10, out count));
+			Assert.Equal(2, count);
+			assertRows(new string[] { show(first) }, provider.Find(null, query, sort.ToString(), 1, 1, out count));
 			Assert.Equal(2, count);
 			assertRows(new string[] { show(first) }, provider.GetPaged(null, filter.ToString(), sort.ToString(), 1, 1, out count));
 			Assert.Equal(2, count);
