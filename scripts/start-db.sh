@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts the PostgreSQL 15 cluster that stands in for SQL Server, makes the calrilio role and database
-# when they are missing, and loads 002_CALRILIODataSqlClient/Sql/Schema.sql into an empty public schema,
+# when they are missing, and loads src/CALRILIO.Data.SqlClient/Sql/Schema.sql into an empty public schema,
 # so every run starts on a clean database. Run it as root; it can be run again at any time.
 # The tests and the example connect with CALRILIO_CONNECTION_STRING, by default
 # Host=localhost;Port=5432;Username=calrilio;Password=calrilio;Database=calrilio
@@ -26,4 +26,4 @@ fi
 
 as_postgres -d calrilio -c "SET client_min_messages = warning" -c "DROP SCHEMA IF EXISTS public CASCADE" -c "CREATE SCHEMA public AUTHORIZATION calrilio"
 PGPASSWORD=calrilio psql -v ON_ERROR_STOP=1 -q -h localhost -p 5432 -U calrilio -d calrilio \
-	-f 002_CALRILIODataSqlClient/Sql/Schema.sql
+	-f src/CALRILIO.Data.SqlClient/Sql/Schema.sql
