@@ -13,7 +13,7 @@ using CALRILIO.Data;
 namespace CALRILIO.Data.Bases
 {	
 	///<summary>
-	/// The base class which provides the generated methods to page items for the ThuVienCTXBProviderBase class.
+	/// The base class which provides the generated methods to page items for the ThuVienCtxbProviderBase class.
 	///</summary>	
 	public abstract class ThuVienCtxbProviderBaseCore : EntityProviderBase<CALRILIO.Entities.ThuVienCtxb, CALRILIO.Entities.ThuVienCtxbKey>
 	{
