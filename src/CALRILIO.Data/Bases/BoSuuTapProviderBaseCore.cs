@@ -186,7 +186,7 @@ namespace CALRILIO.Data.Bases
 					// The tracking key is the type name, a pipe and the primary key, for example
 					// "BoSuuTap|42".
 					key = new System.Text.StringBuilder("BoSuuTap")
-					.Append("|").Append((System.Int32)reader[(int)((int)BoSuuTapColumn.Id - 1)]).ToString();
+					.Append("|").Append((System.Int32)reader[((int)BoSuuTapColumn.Id - 1)]).ToString();
 					c = EntityManager.LocateOrCreate<BoSuuTap>(
 					key.ToString(), // EntityTrackingKey
 					"BoSuuTap",	//Creational Type

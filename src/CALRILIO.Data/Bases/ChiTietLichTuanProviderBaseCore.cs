@@ -267,7 +267,7 @@ namespace CALRILIO.Data.Bases
 					// The tracking key is the type name, a pipe and the primary key, for example
 					// "ChiTietLichTuan|42".
 					key = new System.Text.StringBuilder("ChiTietLichTuan")
-					.Append("|").Append((System.Int32)reader[(int)((int)ChiTietLichTuanColumn.Id - 1)]).ToString();
+					.Append("|").Append((System.Int32)reader[((int)ChiTietLichTuanColumn.Id - 1)]).ToString();
 					c = EntityManager.LocateOrCreate<ChiTietLichTuan>(
 					key.ToString(), // EntityTrackingKey
 					"ChiTietLichTuan",	//Creational Type

@@ -114,7 +114,7 @@ namespace CALRILIO.Data.Bases
 		}
 
 		/// <summary>
-		/// Deep loads the <see cref="IEntity"/> object with criteria based of the child property collections only N Level Down.
+		/// Deep loads the entity with criteria based of the child property collections only N Level Down.
 		/// </summary>
 		/// <param name="transactionManager">A <see cref="TransactionManager"/> object, or null.</param>
 		/// <param name="entity">The entity to load.</param>

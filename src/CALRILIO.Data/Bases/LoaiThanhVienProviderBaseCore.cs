@@ -186,7 +186,7 @@ namespace CALRILIO.Data.Bases
 					// The tracking key is the type name, a pipe and the primary key, for example
 					// "LoaiThanhVien|42".
 					key = new System.Text.StringBuilder("LoaiThanhVien")
-					.Append("|").Append((System.Int32)reader[(int)((int)LoaiThanhVienColumn.Id - 1)]).ToString();
+					.Append("|").Append((System.Int32)reader[((int)LoaiThanhVienColumn.Id - 1)]).ToString();
 					c = EntityManager.LocateOrCreate<LoaiThanhVien>(
 					key.ToString(), // EntityTrackingKey
 					"LoaiThanhVien",	//Creational Type

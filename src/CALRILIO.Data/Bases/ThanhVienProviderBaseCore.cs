@@ -267,7 +267,7 @@ namespace CALRILIO.Data.Bases
 					// The tracking key is the type name, a pipe and the primary key, for example
 					// "ThanhVien|42".
 					key = new System.Text.StringBuilder("ThanhVien")
-					.Append("|").Append((System.Int32)reader[(int)((int)ThanhVienColumn.Id - 1)]).ToString();
+					.Append("|").Append((System.Int32)reader[((int)ThanhVienColumn.Id - 1)]).ToString();
 					c = EntityManager.LocateOrCreate<ThanhVien>(
 					key.ToString(), // EntityTrackingKey
 					"ThanhVien",	//Creational Type

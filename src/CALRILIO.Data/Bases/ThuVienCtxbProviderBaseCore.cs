@@ -457,7 +457,7 @@ namespace CALRILIO.Data.Bases
 		
 		#region DeepLoad Methods
 		/// <summary>
-		/// Deep Loads the <see cref="IEntity"/> object with criteria based of the child 
+		/// Deep Loads the <see cref="ThuVienCtxb"/> object with criteria based of the child 
 		/// property collections only N Levels Deep based on the <see cref="DeepLoadType"/>.
 		/// </summary>
 		/// <remarks>
@@ -559,7 +559,7 @@ namespace CALRILIO.Data.Bases
 			if (entity == null)
 				return false;
 
-			#region ThuVienNhaXuatBan>
+			#region ThuVienNhaXuatBan
 			// Parents are saved before this row so that their Id values, including ones assigned
 			// on insert, are copied into the foreign keys first.
 			if (CanDeepSave(entity, "ThuVienNhaXuatBan|IdNhaXuatBanSource", deepSaveType, innerList))
@@ -574,7 +574,7 @@ namespace CALRILIO.Data.Bases
 			}	
 			#endregion 
 
-			#region ThuVienTaiLieu>
+			#region ThuVienTaiLieu
 			if (CanDeepSave(entity, "ThuVienTaiLieu|IdTaiLieuSource", deepSaveType, innerList))
 			{
 				if (entity.IdTaiLieuSource != null)

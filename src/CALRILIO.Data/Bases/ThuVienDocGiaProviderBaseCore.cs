@@ -195,7 +195,7 @@ namespace CALRILIO.Data.Bases
 					// "ThuVienDocGia|SV001". Repeated reads of one student therefore map to a
 					// single tracked instance. Without the factory, key stays null.
 					key = new System.Text.StringBuilder("ThuVienDocGia")
-					.Append("|").Append((System.String)reader[(int)((int)ThuVienDocGiaColumn.MaSinhVien - 1)]).ToString();
+					.Append("|").Append((System.String)reader[((int)ThuVienDocGiaColumn.MaSinhVien - 1)]).ToString();
 					c = EntityManager.LocateOrCreate<ThuVienDocGia>(
 					key.ToString(), // EntityTrackingKey
 					"ThuVienDocGia",	//Creational Type
@@ -297,7 +297,7 @@ c.MaSinhVien = (System.String)reader[((int)ThuVienDocGiaColumn.MaSinhVien - 1)];
 		#region DeepLoad Methods
 		
 		/// <summary>
-		/// Deep Loads the <see cref="IEntity"/> object with criteria based of the child 
+		/// Deep Loads the <see cref="ThuVienDocGia"/> object with criteria based of the child 
 		/// property collections only N Level Down 
 		/// </summary>
 		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>

@@ -197,7 +197,7 @@ namespace CALRILIO.Data.Bases
 					// tracked instance. Without the factory, key stays null and the entity carries
 					// a null tracking key.
 					key = new System.Text.StringBuilder("ThuVienTacGia")
-					.Append("|").Append((System.Int32)reader[(int)((int)ThuVienTacGiaColumn.Id - 1)]).ToString();
+					.Append("|").Append((System.Int32)reader[((int)ThuVienTacGiaColumn.Id - 1)]).ToString();
 					c = EntityManager.LocateOrCreate<ThuVienTacGia>(
 					key.ToString(), // EntityTrackingKey
 					"ThuVienTacGia",	//Creational Type
@@ -292,7 +292,7 @@ c.Id = (System.Int32)reader[((int)ThuVienTacGiaColumn.Id - 1)];
 		#region DeepLoad Methods
 		
 		/// <summary>
-		/// Deep Loads the <see cref="IEntity"/> object with criteria based of the child 
+		/// Deep Loads the <see cref="ThuVienTacGia"/> object with criteria based of the child 
 		/// property collections only N Level Down 
 		/// </summary>
 		/// <param name="transactionManager">A <see cref="TransactionManager"/> object.</param>

@@ -421,7 +421,7 @@ namespace CALRILIO.Data.Bases
 					// The tracking key is the type name, a pipe and the primary key, for example
 					// "TinTuc|42".
 					key = new System.Text.StringBuilder("TinTuc")
-					.Append("|").Append((System.Int32)reader[(int)((int)TinTucColumn.Id - 1)]).ToString();
+					.Append("|").Append((System.Int32)reader[((int)TinTucColumn.Id - 1)]).ToString();
 					c = EntityManager.LocateOrCreate<TinTuc>(
 					key.ToString(), // EntityTrackingKey
 					"TinTuc",	//Creational Type
