@@ -983,14 +983,14 @@ namespace CALRILIO.Entities
 		protected internal class BoSuuTapEntityData : ICloneable, ICloneableEx // inherits object
 		{
 			#region Variable Declarations
-			public System.Int32 Id = (int) 0;
+			public System.Int32 Id = 0;
 			public System.String Ten = string.Empty;
 			public System.String DienGiai = null;
 			/// <summary>
 			/// DateTime.MinValue marks an update date that was never set.
 			/// </summary>
 			public System.DateTime NgayCapNhat = DateTime.MinValue;
-			public System.Boolean TrangThai = (bool) false;
+			public System.Boolean TrangThai = false;
 			private CALRILIO.Entities.TList<CALRILIO.Entities.HinhAnh> _hinhAnhIdBoSuuTap;
 			
 			#endregion

@@ -141,8 +141,7 @@ namespace CALRILIO.Entities
 
 			public object Clone(IDictionary existingCopies)
 			{
-                bool isExistingCopiesNull = existingCopies == null;
-                if ( isExistingCopiesNull )
+                if ( existingCopies == null )
 				{
 					// With no dictionary passed, copies are tracked only within this call.
 					existingCopies = new Hashtable();
@@ -164,12 +163,10 @@ namespace CALRILIO.Entities
 				_tmp.TrangThai = this.TrangThai;
 				
 
-				// The flag is reused here. It is true when there is no source or no copy of it
-				// yet. MakeCopyOf then returns null for a missing source or makes a new copy. A
-				// source that was already copied is reused, so entities that shared one source
-				// still share one copy.
-				isExistingCopiesNull = this.IdLichTuanSource == null || !existingCopies.Contains(this.IdLichTuanSource);
-				if ( !isExistingCopiesNull )
+				// With no source or no copy of it yet, MakeCopyOf returns null for a missing source
+				// or makes a new copy. A source that was already copied is reused, so entities that
+				// shared one source still share one copy.
+				if ( this.IdLichTuanSource != null && existingCopies.Contains(this.IdLichTuanSource) )
 					_tmp.IdLichTuanSource = existingCopies[this.IdLichTuanSource] as LichTuan;
 				else
 					_tmp.IdLichTuanSource = ChiTietLichTuanBase.MakeCopyOf(this.IdLichTuanSource, existingCopies) as LichTuan;
@@ -184,9 +181,7 @@ namespace CALRILIO.Entities
 		private ChiTietLichTuanEntityData _originalData;
 		private ChiTietLichTuanEntityData backupData;
 		
-		#pragma warning disable 0169  // Started acting up with .NET 2.0 SP1
 		private string entityTrackingKey;
-		#pragma warning disable
 		/// <summary>
 		/// The parent collection is not serialized. After deserialization it is null and
 		/// OnEntityChanged does nothing until a parent is assigned again.
@@ -574,7 +569,7 @@ namespace CALRILIO.Entities
 		
 		#region Methods
 		
-		#region >> Impmentation of IComparable.CompareTo
+		#region >> Implementation of IComparable.CompareTo
 
 		public virtual int CompareTo(object obj)
 		{
@@ -582,7 +577,7 @@ namespace CALRILIO.Entities
 		}
 		#endregion
 
-		#region >> Retreival II
+		#region >> Retrieval II
 
 		[XmlIgnore]
 		[Browsable(false)]
@@ -649,7 +644,7 @@ namespace CALRILIO.Entities
 			    if (this.bindingIsNew)
 			    {
 			        if (this.parentCollection != null)
-			            this.parentCollection.Remove((ChiTietLichTuan)(this as ChiTietLichTuan));
+			            this.parentCollection.Remove(this as ChiTietLichTuan);
 			    }
 			}
 		}

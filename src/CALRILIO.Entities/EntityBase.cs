@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 namespace CALRILIO.Entities
 {
 	/// <summary>
-	/// Specialized <see cref="EntityBase"/> that is designed to be used
+	/// Specialized <see cref="EntityBaseCore"/> that is designed to be used
 	/// with the entities in the database.
 	/// </summary>
 	[Serializable]

@@ -391,12 +391,12 @@ namespace CALRILIO.Entities
 		protected internal class ThanhVienEntityData : ICloneable
 		{
 			#region Variable Declarations
-			public System.Int32 Id = (int) 0;
-			public System.Int32 IdLoaiThanhVien = (int) 0;
+			public System.Int32 Id = 0;
+			public System.Int32 IdLoaiThanhVien = 0;
 			public System.String TenThanhVien = string.Empty;
 			public System.String AnhDaiDien = null;
 			public System.DateTime? NgayCapNhat = null;
-			public System.Boolean TrangThai = (bool) false;
+			public System.Boolean TrangThai = false;
 			#endregion
 
 			#region Clone Methods

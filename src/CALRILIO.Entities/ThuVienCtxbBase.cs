@@ -478,15 +478,15 @@ namespace CALRILIO.Entities
 		protected internal class ThuVienCtxbEntityData : ICloneable
 		{
 			#region Variable Declarations
-			public System.Int32 Id = (int) 0;
-			public System.Int32 IdNhaXuatBan = (int) 0;
-			public System.Int32 IdTaiLieu = (int) 0;
+			public System.Int32 Id = 0;
+			public System.Int32 IdNhaXuatBan = 0;
+			public System.Int32 IdTaiLieu = 0;
 			public System.Int32? LanXb = null;
 			public System.Int32? NamXb = null;
 			public System.String KhoGiay = null;
 			public System.Int32? SoTrang = null;
 			public System.Double? Gia = null;
-			public System.Boolean KemCd = (bool) false;
+			public System.Boolean KemCd = false;
 			public System.DateTime NgayCapNhat = DateTime.MinValue;
 			#endregion
 

@@ -380,8 +380,8 @@ namespace CALRILIO.Entities
 			public System.String MaSinhVien = string.Empty;
 			public System.DateTime NgayCap = DateTime.MinValue;
 			public System.String HoTen = string.Empty;
-			public System.Boolean GioiTinh = (bool) false;
-			public System.Boolean TrangThai = (bool) false;
+			public System.Boolean GioiTinh = false;
+			public System.Boolean TrangThai = false;
 			public System.String OriginalMaSinhVien = null;
 			#endregion
 

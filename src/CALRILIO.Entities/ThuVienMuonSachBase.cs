@@ -318,7 +318,7 @@ namespace CALRILIO.Entities
 		protected internal class ThuVienMuonSachEntityData : ICloneable
 		{
 			#region Variable Declarations
-			public System.Int32 Id = (int) 0;
+			public System.Int32 Id = 0;
 			public System.String MaSinhVien = string.Empty;
 			public System.DateTime NgayMuon = DateTime.MinValue;
 			public System.DateTime NgayHen = DateTime.MinValue;

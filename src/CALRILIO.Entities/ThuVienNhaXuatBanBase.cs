@@ -253,7 +253,7 @@ namespace CALRILIO.Entities
 		protected internal class ThuVienNhaXuatBanEntityData : ICloneable
 		{
 			#region Variable Declarations
-			public System.Int32 Id = (int) 0;
+			public System.Int32 Id = 0;
 			public System.String TenNhaXuatBan = string.Empty;
 			#endregion
 

@@ -299,7 +299,7 @@ namespace CALRILIO.Entities
 		protected internal class ThuVienTacGiaEntityData : ICloneable
 		{
 			#region Variable Declarations
-			public System.Int32 Id = (int) 0;
+			public System.Int32 Id = 0;
 			public System.String TenTacGia = string.Empty;
 			public System.Int32? NamSinh = null;
 			#endregion

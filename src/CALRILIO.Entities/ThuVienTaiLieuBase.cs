@@ -369,12 +369,12 @@ namespace CALRILIO.Entities
 		protected internal class ThuVienTaiLieuEntityData : ICloneable
 		{
 			#region Variable Declarations
-			public System.Int32 Id = (int) 0;
-			public System.Int32 IdTacGia = (int) 0;
+			public System.Int32 Id = 0;
+			public System.Int32 IdTacGia = 0;
 			public System.String TenTaiLieu = string.Empty;
 			public System.String Loai = null;
 			public System.DateTime NgayCapNhat = DateTime.MinValue;
-			public System.Boolean TrangThai = (bool) false;
+			public System.Boolean TrangThai = false;
 			#endregion
 
 			#region Clone Methods

@@ -328,11 +328,11 @@ namespace CALRILIO.Entities
 		protected internal class ThuVienTraSachEntityData : ICloneable
 		{
 			#region Variable Declarations
-			public System.Int32 Id = (int) 0;
+			public System.Int32 Id = 0;
 			public System.String MaSinhVien = string.Empty;
 			public System.DateTime NgayTra = DateTime.MinValue;
 			public System.String GhiChu = null;
-			public System.Int32 OriginalId = (int) 0;
+			public System.Int32 OriginalId = 0;
 			#endregion
 
 			#region Clone Methods

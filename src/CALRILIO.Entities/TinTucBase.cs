@@ -572,7 +572,7 @@ namespace CALRILIO.Entities
 		public event CancelAddNewEventHandler CancelAddNew;
 		
 		/// <summary>
-		/// Called when [cancel add new].
+		/// Raises the CancelAddNew event.
 		/// </summary>
 		public void OnCancelAddNew()
 		{
@@ -825,7 +825,7 @@ namespace CALRILIO.Entities
 
 		#region Deep Copy Methods
 		/// <summary>
-		/// Deeps the copy.
+		/// Creates a deep copy of the current TinTuc entity.
 		/// </summary>
 		/// <returns>TinTuc</returns>
 		public virtual TinTuc DeepCopy()
@@ -982,7 +982,7 @@ namespace CALRILIO.Entities
 			{
 				return false;
 			}
-			return TinTucBase.ValueEquals(((TinTucBase)this), (TinTucBase)Object1);
+			return TinTucBase.ValueEquals(this, (TinTucBase)Object1);
 		}
 
 		/// <summary>
@@ -1039,11 +1039,11 @@ namespace CALRILIO.Entities
 			// Two nulls are equal, and exactly one null is not. After that, every column is
 			// checked, including Id, so two rows with the same content but different Ids are not
 			// equal.
-			if ((((TinTucBase)Object1) == null) && (((TinTucBase)Object2) == null))
+			if ((Object1 == null) && (Object2 == null))
 			{
 				return true;
 			}
-			if ((((TinTucBase)Object1 == null) || ((TinTucBase)Object2 == null)))
+			if ((Object1 == null) || (Object2 == null))
 			{
 				return false;
 			}

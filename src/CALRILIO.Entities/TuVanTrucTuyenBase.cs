@@ -275,12 +275,11 @@ namespace CALRILIO.Entities
 			get
 			{
 				// A new array is returned on each call, in property declaration order.
-				string[] strArr = {
+				return new string[] {
 					"Id",
 					"TenTuVan",
 					"Nick",
 					"TrangThai"					};
-				return strArr;
 			}
 		}
 
@@ -755,7 +754,7 @@ namespace CALRILIO.Entities
 		{
 			get
 			{
-				//this should never occur, it would only happen if we did not correctly handle Entity Constructors
+				// Created on first read and bound to this entity.
 				if(_entityId == null)
 				{
 					_entityId = new TuVanTrucTuyenKey(this);
@@ -777,7 +776,7 @@ namespace CALRILIO.Entities
 		
 
 
-		#region IEntity<TuVanTrucTuyenKey> Members
+		#region IEntityId<TuVanTrucTuyenKey> Members
 		/// <summary>
 		/// Gets and sets EntityState for the object.
 		/// </summary>
