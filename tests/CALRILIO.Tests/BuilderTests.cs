@@ -8,7 +8,7 @@ using Xunit;
 namespace CALRILIO.Tests
 {
 	/// <summary>
-	/// Job 4: the filter, parameter and sort builders, and the providers taking what they build.
+	/// The filter, parameter and sort builders, and the providers taking what they build.
 	/// </summary>
 	public class BuilderTests
 	{

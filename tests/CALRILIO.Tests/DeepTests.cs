@@ -6,7 +6,7 @@ using Xunit;
 namespace CALRILIO.Tests
 {
 	/// <summary>
-	/// Job 3: deep load and deep save in the ThuVienCtxb, ThuVienDocGia and ThuVienTacGia cores.
+	/// Deep load and deep save in the ThuVienCtxb, ThuVienDocGia and ThuVienTacGia cores.
 	/// </summary>
 	public class DeepTests
 	{

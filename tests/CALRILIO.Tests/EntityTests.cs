@@ -8,7 +8,7 @@ using Xunit;
 namespace CALRILIO.Tests
 {
 	/// <summary>
-	/// Job 1: the entities in memory.
+	/// The entities in memory.
 	/// </summary>
 	public class EntityTests
 	{

@@ -9,7 +9,7 @@ namespace CALRILIO.Tests
 {
 	/// <summary>
 	/// The cores' static Fill, fed from a DataTable's reader: paging, entity state, and entity tracking
-	/// with its load policy (job 5).
+	/// with its load policy.
 	/// </summary>
 	public class FillTests
 	{

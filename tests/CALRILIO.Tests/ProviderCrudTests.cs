@@ -11,7 +11,7 @@ using Xunit;
 namespace CALRILIO.Tests
 {
 	/// <summary>
-	/// Job 2: CRUD through each SQL provider that DataRepository serves, on the stand-in database.
+	/// CRUD through each SQL provider that DataRepository serves, on the stand-in database.
 	/// </summary>
 	public class ProviderCrudTests
 	{

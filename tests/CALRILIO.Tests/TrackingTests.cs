@@ -6,7 +6,7 @@ using Xunit;
 namespace CALRILIO.Tests
 {
 	/// <summary>
-	/// Job 5: entity tracking through DataRepository.
+	/// Entity tracking through DataRepository.
 	/// </summary>
 	public class TrackingTests
 	{

@@ -6,7 +6,7 @@ using Xunit;
 namespace CALRILIO.Tests
 {
 	/// <summary>
-	/// Job 6: provider calls given a TransactionManager run in its transaction.
+	/// Provider calls given a TransactionManager run in its transaction.
 	/// </summary>
 	public class TransactionTests
 	{
