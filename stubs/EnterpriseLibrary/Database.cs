@@ -41,14 +41,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
 		#region Properties
 		/// <summary>
-		/// The connection string.
-		/// </summary>
-		public string ConnectionString
-		{
-			get { return this.connectionString; }
-		}
-
-		/// <summary>
 		/// The factory of the connections, commands and parameters.
 		/// </summary>
 		public abstract DbProviderFactory DbProviderFactory { get; }
