@@ -108,8 +108,8 @@ public SqlBoSuuTapProviderBase() {}
 			
 			if(DataRepository.Provider.EnableEntityTracking)
 			{
-				string pkFiqn = EntityLocator.ConstructKeyFromPkItems(typeof(BoSuuTap), _id);
-				EntityManager.StopTracking(pkFiqn);
+				string entityKey = EntityLocator.ConstructKeyFromPkItems(typeof(BoSuuTap), _id);
+				EntityManager.StopTracking(entityKey);
 			}
 			
 			this.OnDataRequested(new CALRILIO.Data.Bases.CommandEventArgs(commandWrapper, "Delete"));
@@ -170,29 +170,29 @@ public SqlBoSuuTapProviderBase() {}
 				
             whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
             string[] parts = whereClause.ToLower().Split('|');
-            char[] crit = new[] { '=' };
-            char[] remQuote = new [] { '\'' };
+            char[] equalToArray = new[] { '=' };
+            char[] singleQuoteArray = new [] { '\'' };
             foreach (string part in parts)
             {
                 if (part.Trim().StartsWith("id ")||part.Trim().StartsWith("id="))
                 {
-                    database.SetParameterValue(commandWrapper, "@Id", part.Trim().Remove(0,2).Trim().TrimStart(crit).Trim().Trim(remQuote));
+                    database.SetParameterValue(commandWrapper, "@Id", part.Trim().Remove(0,2).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
                 }
                 else if (part.Trim().StartsWith("ten ")||part.Trim().StartsWith("ten="))
                 {
-                    database.SetParameterValue(commandWrapper, "@Ten", part.Trim().Remove(0,3).Trim().TrimStart(crit).Trim().Trim(remQuote));
+                    database.SetParameterValue(commandWrapper, "@Ten", part.Trim().Remove(0,3).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
                 }
                 else if (part.Trim().StartsWith("diengiai ")||part.Trim().StartsWith("diengiai="))
                 {
-                    database.SetParameterValue(commandWrapper, "@DienGiai", part.Trim().Remove(0,8).Trim().TrimStart(crit).Trim().Trim(remQuote));
+                    database.SetParameterValue(commandWrapper, "@DienGiai", part.Trim().Remove(0,8).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
                 }
                 else if (part.Trim().StartsWith("ngaycapnhat ")||part.Trim().StartsWith("ngaycapnhat="))
                 {
-                    database.SetParameterValue(commandWrapper, "@NgayCapNhat", part.Trim().Remove(0,11).Trim().TrimStart(crit).Trim().Trim(remQuote));
+                    database.SetParameterValue(commandWrapper, "@NgayCapNhat", part.Trim().Remove(0,11).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
                 }
                 else if (part.Trim().StartsWith("trangthai ")||part.Trim().StartsWith("trangthai="))
                 {
-                    database.SetParameterValue(commandWrapper, "@TrangThai", part.Trim().Remove(0,9).Trim().TrimStart(crit).Trim().Trim(remQuote));
+                    database.SetParameterValue(commandWrapper, "@TrangThai", part.Trim().Remove(0,9).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
                 }
                 else throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + part);
             }			
@@ -513,17 +513,17 @@ public SqlBoSuuTapProviderBase() {}
 			
 			//Create DataTable which will be used as source
 			DataTable dataSource = new DataTable();
-			DataColumn align = null;
-			align = dataSource.Columns.Add("Id", typeof(int));
-			align.AllowDBNull = false;
-			align = dataSource.Columns.Add("Ten", typeof(string));
-			align.AllowDBNull = false;
-			align = dataSource.Columns.Add("DienGiai", typeof(string));
-			align.AllowDBNull = true;
-			align = dataSource.Columns.Add("NgayCapNhat", typeof(System.DateTime));
-			align.AllowDBNull = false;
-			align = dataSource.Columns.Add("TrangThai", typeof(bool));
-			align.AllowDBNull = false;
+			DataColumn column = null;
+			column = dataSource.Columns.Add("Id", typeof(int));
+			column.AllowDBNull = false;
+			column = dataSource.Columns.Add("Ten", typeof(string));
+			column.AllowDBNull = false;
+			column = dataSource.Columns.Add("DienGiai", typeof(string));
+			column.AllowDBNull = true;
+			column = dataSource.Columns.Add("NgayCapNhat", typeof(System.DateTime));
+			column.AllowDBNull = false;
+			column = dataSource.Columns.Add("TrangThai", typeof(bool));
+			column.AllowDBNull = false;
 			
 			//Add Column Mappings to SqlBulkCopy instance using each column name defined in the DataTable
 			copy.ColumnMappings.Add("Id", "Id");

@@ -523,9 +523,9 @@ namespace CALRILIO.Data.SqlClient
 			bulkCopy.BulkCopyTimeout = 360;
 			bulkCopy.DestinationTableName = "LoaiThanhVien";
 						
-			#region DataReader			
-			// Create a datareader
-			System.Data.DataTable dataReader = new System.Data.DataTable();
+			#region DataTable			
+			// Create a data table
+			System.Data.DataTable dataTable = new System.Data.DataTable();
 			
 			// specify the columns			
 			DataColumn column;			
@@ -533,13 +533,13 @@ namespace CALRILIO.Data.SqlClient
 			column.DataType = System.Type.GetType("System.Int32");
 			column.ColumnName = "Id";
 			column.AllowDBNull = false;
-			dataReader.Columns.Add(column);
+			dataTable.Columns.Add(column);
 			
 			column = new DataColumn();
 			column.DataType = System.Type.GetType("System.String");
 			column.ColumnName = "TenLoaiThanhVien";
 			column.AllowDBNull = false;
-			dataReader.Columns.Add(column);
+			dataTable.Columns.Add(column);
 
 			#endregion
 			
@@ -557,16 +557,16 @@ namespace CALRILIO.Data.SqlClient
 					continue;
 				}
 				
-				DataRow row = dataReader.NewRow();
+				DataRow row = dataTable.NewRow();
 				
 				row["Id"] = entity.Id;
 				row["TenLoaiThanhVien"] = entity.TenLoaiThanhVien;				
-				dataReader.Rows.Add(row);
+				dataTable.Rows.Add(row);
 			}
 			
 			try
 			{
-				bulkCopy.WriteToServer(dataReader);
+				bulkCopy.WriteToServer(dataTable);
 			}
 			finally
 			{

@@ -112,9 +112,9 @@ namespace CALRILIO.Data.SqlClient
 		{
 			// A new SqlDatabase is built per call from the current connection string, so changing
 			// ConnectionString affects later calls.
-			Database _database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(_database, "dbo.ThanhVien_Delete", _useStoredProcedure);
-			_database.AddInParameter(commandWrapper, "@Id", DbType.Int32, _id);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThanhVien_Delete", _useStoredProcedure);
+			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, _id);
 			
 			// Listeners see the command before it runs and again after, with the same operation
 			// name.
@@ -128,7 +128,7 @@ namespace CALRILIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery(_database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 			
 			// The tracking entry is dropped even when no row was deleted.
@@ -174,9 +174,9 @@ namespace CALRILIO.Data.SqlClient
 			// A where clause with a semicolon returns an empty list without querying, and count
 			// stays -1.
 			if (whereClause.IndexOf(";") > -1) return new TList<ThanhVien>();
-			Database _database = new SqlDatabase(_connectionString);
+			Database database = new SqlDatabase(_connectionString);
 				
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(_database, "dbo.ThanhVien_Find", _useStoredProcedure);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThanhVien_Find", _useStoredProcedure);
 			bool SearchUsingOR = false;
 			
 			// A single " OR " anywhere after the first character switches the whole search to OR
@@ -185,16 +185,16 @@ namespace CALRILIO.Data.SqlClient
 			if (whereClause.IndexOf(" OR ") > 0)
 				SearchUsingOR = true;
 				
-			_database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, SearchUsingOR);
+			database.AddInParameter(commandWrapper, "@SearchUsingOR", DbType.Boolean, SearchUsingOR);
 			
 			// Every filter starts as null and is only filled when its term appears. A repeated
 			// term keeps the last value.
-			_database.AddInParameter(commandWrapper, "@Id", DbType.Int32, DBNull.Value);
-			_database.AddInParameter(commandWrapper, "@IdLoaiThanhVien", DbType.Int32, DBNull.Value);
-			_database.AddInParameter(commandWrapper, "@TenThanhVien", DbType.String, DBNull.Value);
-			_database.AddInParameter(commandWrapper, "@AnhDaiDien", DbType.AnsiString, DBNull.Value);
-			_database.AddInParameter(commandWrapper, "@NgayCapNhat", DbType.DateTime, DBNull.Value);
-			_database.AddInParameter(commandWrapper, "@TrangThai", DbType.Boolean, DBNull.Value);
+			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, DBNull.Value);
+			database.AddInParameter(commandWrapper, "@IdLoaiThanhVien", DbType.Int32, DBNull.Value);
+			database.AddInParameter(commandWrapper, "@TenThanhVien", DbType.String, DBNull.Value);
+			database.AddInParameter(commandWrapper, "@AnhDaiDien", DbType.AnsiString, DBNull.Value);
+			database.AddInParameter(commandWrapper, "@NgayCapNhat", DbType.DateTime, DBNull.Value);
+			database.AddInParameter(commandWrapper, "@TrangThai", DbType.Boolean, DBNull.Value);
 			
 			
 			// replace the "AND" and "OR" with a pipe delimiter.  this allows us to split the string later
@@ -203,7 +203,7 @@ namespace CALRILIO.Data.SqlClient
 			// Lowercasing also changes the values, so a name 'An' is sent as 'an'.
 			string[] whereSearch = whereClause.ToLower().Split('|');
 			char[] equalDelimiter = new char[] {'='};
-			char[] singleQouteDelimiter = new char[] {'\''};
+			char[] singleQuoteDelimiter = new char[] {'\''};
 			
 			foreach (string searchName in whereSearch)
 			{
@@ -214,32 +214,32 @@ namespace CALRILIO.Data.SqlClient
 					// Remove drops the column name, then '=', spaces and single quotes are
 					// stripped. For example, "id = '5'" becomes "= '5'", then "'5'", then "5".
 					// Only '=' is stripped, so another operator stays in the value.
-					_database.SetParameterValue(commandWrapper, "@Id", searchName.Trim().Remove(0,2).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQouteDelimiter));
+					database.SetParameterValue(commandWrapper, "@Id", searchName.Trim().Remove(0,2).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQuoteDelimiter));
 				}
 				else if (searchName.Trim().StartsWith("idloaithanhvien ") || searchName.Trim().StartsWith("idloaithanhvien="))
 				{
 					// 15 is the length of "idloaithanhvien".
-					_database.SetParameterValue(commandWrapper, "@IdLoaiThanhVien", searchName.Trim().Remove(0,15).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQouteDelimiter));
+					database.SetParameterValue(commandWrapper, "@IdLoaiThanhVien", searchName.Trim().Remove(0,15).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQuoteDelimiter));
 				}
 				else if (searchName.Trim().StartsWith("tenthanhvien ") || searchName.Trim().StartsWith("tenthanhvien="))
 				{
 					// 12 is the length of "tenthanhvien".
-					_database.SetParameterValue(commandWrapper, "@TenThanhVien", searchName.Trim().Remove(0,12).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQouteDelimiter));
+					database.SetParameterValue(commandWrapper, "@TenThanhVien", searchName.Trim().Remove(0,12).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQuoteDelimiter));
 				}
 				else if (searchName.Trim().StartsWith("anhdaidien ") || searchName.Trim().StartsWith("anhdaidien="))
 				{
 					// 10 is the length of "anhdaidien".
-					_database.SetParameterValue(commandWrapper, "@AnhDaiDien", searchName.Trim().Remove(0,10).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQouteDelimiter));
+					database.SetParameterValue(commandWrapper, "@AnhDaiDien", searchName.Trim().Remove(0,10).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQuoteDelimiter));
 				}
 				else if (searchName.Trim().StartsWith("ngaycapnhat ") || searchName.Trim().StartsWith("ngaycapnhat="))
 				{
 					// 11 is the length of "ngaycapnhat".
-					_database.SetParameterValue(commandWrapper, "@NgayCapNhat", searchName.Trim().Remove(0,11).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQouteDelimiter));
+					database.SetParameterValue(commandWrapper, "@NgayCapNhat", searchName.Trim().Remove(0,11).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQuoteDelimiter));
 				}
 				else if (searchName.Trim().StartsWith("trangthai ") || searchName.Trim().StartsWith("trangthai="))
 				{
 					// 9 is the length of "trangthai".
-					_database.SetParameterValue(commandWrapper, "@TrangThai", searchName.Trim().Remove(0,9).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQouteDelimiter));
+					database.SetParameterValue(commandWrapper, "@TrangThai", searchName.Trim().Remove(0,9).Trim().TrimStart(equalDelimiter).Trim().Trim(singleQuoteDelimiter));
 				}
 				else
 				{
@@ -262,7 +262,7 @@ namespace CALRILIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader(_database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				// start and pageLength go to Fill, not to the procedure.
@@ -316,14 +316,14 @@ namespace CALRILIO.Data.SqlClient
 			else
 				filter = parameters.GetParameters();
 			
-			Database _database = new SqlDatabase(_connectionString);
-			DbCommand dbCommand = StoredProcedureProvider.GetCommandWrapper(_database, "dbo.ThanhVien_Find_Dynamic", typeof(ThanhVienColumn), filter, orderBy, start, pageLength);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand dbCommand = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThanhVien_Find_Dynamic", typeof(ThanhVienColumn), filter, orderBy, start, pageLength);
 			// Filter parameters are added after the command is built, so their names must match
 			// the ones the dynamic command refers to.
 			for (int i=0; i < filter.Count; i++)
 			{
 				SqlFilterParameter param = filter[i];
-				_database.AddInParameter(dbCommand, param.Name, param.DbType, param.GetValue());
+				database.AddInParameter(dbCommand, param.Name, param.DbType, param.GetValue());
 			}
 
 			TList<ThanhVien> tmp = new TList<ThanhVien>();
@@ -338,7 +338,7 @@ namespace CALRILIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader(_database, dbCommand);
+					reader = Utility.ExecuteReader(database, dbCommand);
 				}
 				
 				// The dynamic command already applies start and pageLength, so every returned row
@@ -386,8 +386,8 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>A <see cref="TList&lt;ThanhVien&gt;"/> instance.</returns>
 		public override CALRILIO.Entities.TList<ThanhVien> GetAll(TransactionManager transactionManager, int start, int pageLength, out int count)
 		{
-			Database _database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(_database, "dbo.ThanhVien_Get_List", _useStoredProcedure);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThanhVien_Get_List", _useStoredProcedure);
 			
 			IDataReader reader = null;
 			TList<ThanhVien> tmp = new TList<ThanhVien>();
@@ -400,7 +400,7 @@ namespace CALRILIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader(_database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				Fill(reader, tmp, start, pageLength);
@@ -441,8 +441,8 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>A <see cref="TList&lt;ThanhVien&gt;"/> instance.</returns>
 		public override CALRILIO.Entities.TList<ThanhVien> GetPaged(TransactionManager transactionManager, string whereClause, string orderBy, int start, int pageLength, out int count)
 		{
-			Database _database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(_database, "dbo.ThanhVien_GetPaged", _useStoredProcedure);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThanhVien_GetPaged", _useStoredProcedure);
 			
 			if (commandWrapper.CommandType == CommandType.Text && commandWrapper.CommandText != null)
 			{
@@ -452,11 +452,11 @@ namespace CALRILIO.Data.SqlClient
 				commandWrapper.CommandText = commandWrapper.CommandText.Replace(SqlUtil.PAGE_INDEX, SqlUtil.PAGE_INDEX + Guid.NewGuid().ToString("N").Substring(0, 8));
 			}
 			
-			_database.AddInParameter(commandWrapper, "@WhereClause", DbType.String, whereClause);
-			_database.AddInParameter(commandWrapper, "@OrderBy", DbType.String, orderBy);
+			database.AddInParameter(commandWrapper, "@WhereClause", DbType.String, whereClause);
+			database.AddInParameter(commandWrapper, "@OrderBy", DbType.String, orderBy);
 			// start is sent as @PageIndex unchanged.
-			_database.AddInParameter(commandWrapper, "@PageIndex", DbType.Int32, start);
-			_database.AddInParameter(commandWrapper, "@PageSize", DbType.Int32, pageLength);
+			database.AddInParameter(commandWrapper, "@PageIndex", DbType.Int32, start);
+			database.AddInParameter(commandWrapper, "@PageSize", DbType.Int32, pageLength);
 
 			IDataReader reader = null;
 			TList<ThanhVien> tmp = new TList<ThanhVien>();
@@ -470,7 +470,7 @@ namespace CALRILIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader(_database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				// Paging is done by the procedure, so all returned rows are kept.
@@ -516,9 +516,9 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>A <see cref="TList&lt;ThanhVien&gt;"/> instance.</returns>
 		public override CALRILIO.Entities.TList<ThanhVien> GetByIdLoaiThanhVien(TransactionManager transactionManager, System.Int32 _idLoaiThanhVien, int start, int pageLength, out int count)
 		{
-			Database _database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(_database, "dbo.ThanhVien_GetByIdLoaiThanhVien", _useStoredProcedure);
-			_database.AddInParameter(commandWrapper, "@IdLoaiThanhVien", DbType.Int32, _idLoaiThanhVien);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThanhVien_GetByIdLoaiThanhVien", _useStoredProcedure);
+			database.AddInParameter(commandWrapper, "@IdLoaiThanhVien", DbType.Int32, _idLoaiThanhVien);
 			
 			IDataReader reader = null;
 			TList<ThanhVien> tmp = new TList<ThanhVien>();
@@ -531,7 +531,7 @@ namespace CALRILIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader(_database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				Fill(reader, tmp, start, pageLength);
@@ -570,9 +570,9 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>A <see cref="ThanhVien"/> instance.</returns>
 		public override CALRILIO.Entities.ThanhVien GetById(TransactionManager transactionManager, System.Int32 _id, int start, int pageLength, out int count)
 		{
-			Database _database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(_database, "dbo.ThanhVien_GetById", _useStoredProcedure);
-			_database.AddInParameter(commandWrapper, "@Id", DbType.Int32, _id);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThanhVien_GetById", _useStoredProcedure);
+			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, _id);
 			
 			IDataReader reader = null;
 			TList<ThanhVien> tmp = new TList<ThanhVien>();
@@ -585,7 +585,7 @@ namespace CALRILIO.Data.SqlClient
 				}
 				else
 				{
-					reader = Utility.ExecuteReader(_database, commandWrapper);
+					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
 				// Paging arguments still go to Fill even though at most one row is expected.
@@ -746,16 +746,16 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>Returns true if operation suceeded.</returns>
 		public override bool Insert(TransactionManager transactionManager, ThanhVien entity)
 		{
-			Database _database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(_database, "dbo.ThanhVien_Insert", _useStoredProcedure);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThanhVien_Insert", _useStoredProcedure);
 			// @Id is an output parameter the procedure must set. The cast below throws if it comes
 			// back as a database null.
-			_database.AddOutParameter(commandWrapper, "@Id", DbType.Int32, 4);
-			_database.AddInParameter(commandWrapper, "@IdLoaiThanhVien", DbType.Int32, entity.IdLoaiThanhVien);
-			_database.AddInParameter(commandWrapper, "@TenThanhVien", DbType.String, entity.TenThanhVien);
-			_database.AddInParameter(commandWrapper, "@AnhDaiDien", DbType.AnsiString, entity.AnhDaiDien);
-			_database.AddInParameter(commandWrapper, "@NgayCapNhat", DbType.DateTime, entity.NgayCapNhat.HasValue ? (object) entity.NgayCapNhat : System.DBNull.Value);
-			_database.AddInParameter(commandWrapper, "@TrangThai", DbType.Boolean, entity.TrangThai);
+			database.AddOutParameter(commandWrapper, "@Id", DbType.Int32, 4);
+			database.AddInParameter(commandWrapper, "@IdLoaiThanhVien", DbType.Int32, entity.IdLoaiThanhVien);
+			database.AddInParameter(commandWrapper, "@TenThanhVien", DbType.String, entity.TenThanhVien);
+			database.AddInParameter(commandWrapper, "@AnhDaiDien", DbType.AnsiString, entity.AnhDaiDien);
+			database.AddInParameter(commandWrapper, "@NgayCapNhat", DbType.DateTime, entity.NgayCapNhat.HasValue ? (object) entity.NgayCapNhat : System.DBNull.Value);
+			database.AddInParameter(commandWrapper, "@TrangThai", DbType.Boolean, entity.TrangThai);
 			
 			int results = 0;
 			OnDataRequesting(new CommandEventArgs(commandWrapper, "Insert", entity));
@@ -765,14 +765,14 @@ namespace CALRILIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery(_database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}		
 			
 			// get identity
-			object _id = (object)_database.GetParameterValue(commandWrapper, "@Id");
+			object id = database.GetParameterValue(commandWrapper, "@Id");
 			// The new key is written into the entity before AcceptChanges, so the entity leaves
 			// the call with its stored id.
-			entity.Id = (int) _id;
+			entity.Id = (int) id;
 			
 			// AcceptChanges runs whether or not a row was affected.
 			entity.AcceptChanges();	
@@ -799,15 +799,15 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>Returns true if operation suceeded.</returns>
 		public override bool Update(TransactionManager transactionManager, ThanhVien entity)
 		{			
-			Database _database = new SqlDatabase(_connectionString);
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(_database, "dbo.ThanhVien_Update", _useStoredProcedure);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThanhVien_Update", _useStoredProcedure);
 			// The row is matched by entity.Id, so the entity must already carry its stored key.
-			_database.AddInParameter(commandWrapper, "@Id", DbType.Int32, entity.Id);
-			_database.AddInParameter(commandWrapper, "@IdLoaiThanhVien", DbType.Int32, entity.IdLoaiThanhVien);
-			_database.AddInParameter(commandWrapper, "@TenThanhVien", DbType.String, entity.TenThanhVien);
-			_database.AddInParameter(commandWrapper, "@AnhDaiDien", DbType.AnsiString, entity.AnhDaiDien);
-			_database.AddInParameter(commandWrapper, "@NgayCapNhat", DbType.DateTime, entity.NgayCapNhat.HasValue ? (object) entity.NgayCapNhat : System.DBNull.Value);
-			_database.AddInParameter(commandWrapper, "@TrangThai", DbType.Boolean, entity.TrangThai);
+			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, entity.Id);
+			database.AddInParameter(commandWrapper, "@IdLoaiThanhVien", DbType.Int32, entity.IdLoaiThanhVien);
+			database.AddInParameter(commandWrapper, "@TenThanhVien", DbType.String, entity.TenThanhVien);
+			database.AddInParameter(commandWrapper, "@AnhDaiDien", DbType.AnsiString, entity.AnhDaiDien);
+			database.AddInParameter(commandWrapper, "@NgayCapNhat", DbType.DateTime, entity.NgayCapNhat.HasValue ? (object) entity.NgayCapNhat : System.DBNull.Value);
+			database.AddInParameter(commandWrapper, "@TrangThai", DbType.Boolean, entity.TrangThai);
 			
 			int results = 0;
 			OnDataRequesting(new CommandEventArgs(commandWrapper, "Update", entity));
@@ -818,7 +818,7 @@ namespace CALRILIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery(_database, commandWrapper);
+				results = Utility.ExecuteNonQuery(database, commandWrapper);
 			}
 							
 		// The tracked entry is dropped so a later fetch builds a fresh instance. This happens even

@@ -174,7 +174,7 @@ namespace CALRILIO.Data.SqlClient
 			// Each term is lowercased, so string values such as KhoGiay reach the procedure in
 			// lower case.
 			string[] list = whereClause.ToLower().Split('|');
-			char[] splitter = { '=' };
+			char[] equalToArray = { '=' };
 			char[] trimChars = { '\'' };
 			
 			foreach (string exp in list)
@@ -185,43 +185,43 @@ namespace CALRILIO.Data.SqlClient
 				// leaves "5".
 				if (exp.Trim().StartsWith("id ") || exp.Trim().StartsWith("id="))
 				{
-					database.SetParameterValue(commandWrapper, "@Id", exp.Trim().Remove(0, 2).Trim().TrimStart(splitter).Trim().Trim(trimChars) );
+					database.SetParameterValue(commandWrapper, "@Id", exp.Trim().Remove(0, 2).Trim().TrimStart(equalToArray).Trim().Trim(trimChars) );
 				}				
 				else if (exp.Trim().StartsWith("idnhaxuatban ") || exp.Trim().StartsWith("idnhaxuatban="))
 				{
-					database.SetParameterValue(commandWrapper, "@IdNhaXuatBan", exp.Trim().Remove(0, 12).Trim().TrimStart(splitter).Trim().Trim(trimChars) );
+					database.SetParameterValue(commandWrapper, "@IdNhaXuatBan", exp.Trim().Remove(0, 12).Trim().TrimStart(equalToArray).Trim().Trim(trimChars) );
 				}				
 				else if (exp.Trim().StartsWith("idtailieu ") || exp.Trim().StartsWith("idtailieu="))
 				{
-					database.SetParameterValue(commandWrapper, "@IdTaiLieu", exp.Trim().Remove(0, 9).Trim().TrimStart(splitter).Trim().Trim(trimChars) );
+					database.SetParameterValue(commandWrapper, "@IdTaiLieu", exp.Trim().Remove(0, 9).Trim().TrimStart(equalToArray).Trim().Trim(trimChars) );
 				}				
 				else if (exp.Trim().StartsWith("lanxb ") || exp.Trim().StartsWith("lanxb="))
 				{
-					database.SetParameterValue(commandWrapper, "@LanXb", exp.Trim().Remove(0, 5).Trim().TrimStart(splitter).Trim().Trim(trimChars) );
+					database.SetParameterValue(commandWrapper, "@LanXb", exp.Trim().Remove(0, 5).Trim().TrimStart(equalToArray).Trim().Trim(trimChars) );
 				}				
 				else if (exp.Trim().StartsWith("namxb ") || exp.Trim().StartsWith("namxb="))
 				{
-					database.SetParameterValue(commandWrapper, "@NamXb", exp.Trim().Remove(0, 5).Trim().TrimStart(splitter).Trim().Trim(trimChars) );
+					database.SetParameterValue(commandWrapper, "@NamXb", exp.Trim().Remove(0, 5).Trim().TrimStart(equalToArray).Trim().Trim(trimChars) );
 				}				
 				else if (exp.Trim().StartsWith("khogiay ") || exp.Trim().StartsWith("khogiay="))
 				{
-					database.SetParameterValue(commandWrapper, "@KhoGiay", exp.Trim().Remove(0, 7).Trim().TrimStart(splitter).Trim().Trim(trimChars) );
+					database.SetParameterValue(commandWrapper, "@KhoGiay", exp.Trim().Remove(0, 7).Trim().TrimStart(equalToArray).Trim().Trim(trimChars) );
 				}				
 				else if (exp.Trim().StartsWith("sotrang ") || exp.Trim().StartsWith("sotrang="))
 				{
-					database.SetParameterValue(commandWrapper, "@SoTrang", exp.Trim().Remove(0, 7).Trim().TrimStart(splitter).Trim().Trim(trimChars) );
+					database.SetParameterValue(commandWrapper, "@SoTrang", exp.Trim().Remove(0, 7).Trim().TrimStart(equalToArray).Trim().Trim(trimChars) );
 				}				
 				else if (exp.Trim().StartsWith("gia ") || exp.Trim().StartsWith("gia="))
 				{
-					database.SetParameterValue(commandWrapper, "@Gia", exp.Trim().Remove(0, 3).Trim().TrimStart(splitter).Trim().Trim(trimChars) );
+					database.SetParameterValue(commandWrapper, "@Gia", exp.Trim().Remove(0, 3).Trim().TrimStart(equalToArray).Trim().Trim(trimChars) );
 				}				
 				else if (exp.Trim().StartsWith("kemcd ") || exp.Trim().StartsWith("kemcd="))
 				{
-					database.SetParameterValue(commandWrapper, "@KemCd", exp.Trim().Remove(0, 5).Trim().TrimStart(splitter).Trim().Trim(trimChars) );
+					database.SetParameterValue(commandWrapper, "@KemCd", exp.Trim().Remove(0, 5).Trim().TrimStart(equalToArray).Trim().Trim(trimChars) );
 				}				
 				else if (exp.Trim().StartsWith("ngaycapnhat ") || exp.Trim().StartsWith("ngaycapnhat="))
 				{
-					database.SetParameterValue(commandWrapper, "@NgayCapNhat", exp.Trim().Remove(0, 11).Trim().TrimStart(splitter).Trim().Trim(trimChars) );
+					database.SetParameterValue(commandWrapper, "@NgayCapNhat", exp.Trim().Remove(0, 11).Trim().TrimStart(equalToArray).Trim().Trim(trimChars) );
 				}				
 				else
 					throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + exp );

@@ -223,11 +223,11 @@ namespace CALRILIO.Data.SqlClient
 			}
 			IDataReader reader = null;
 			
-			TList<ThuVienDocGia> recordsTotal = new TList<ThuVienDocGia>();
+			TList<ThuVienDocGia> rows = new TList<ThuVienDocGia>();
 			
 			try
 			{
-				base.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", recordsTotal));
+				base.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 			
 				if (transactionManager != null)
 				{
@@ -240,7 +240,7 @@ namespace CALRILIO.Data.SqlClient
 				
 				// This overload pages on the client. Fill skips rows up to start and keeps at most
 				// pageLength rows from what the procedure returned.
-				ThuVienDocGiaProviderBaseCore.Fill(reader, recordsTotal, start, pageLength);
+				ThuVienDocGiaProviderBaseCore.Fill(reader, rows, start, pageLength);
 				
 				if (reader.NextResult())
 				{
@@ -250,7 +250,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				base.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", recordsTotal));
+				base.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
@@ -260,7 +260,7 @@ namespace CALRILIO.Data.SqlClient
 				commandWrapper = null;
 			}
 			
-			return recordsTotal;
+			return rows;
 		}
 
 
@@ -284,11 +284,11 @@ namespace CALRILIO.Data.SqlClient
 			}
 			IDataReader reader = null;
 			
-			TList<ThuVienDocGia> recordsTotal = new TList<ThuVienDocGia>();
+			TList<ThuVienDocGia> rows = new TList<ThuVienDocGia>();
 			
 			try
 			{
-				base.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", recordsTotal));
+				base.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 			
 				if (transactionManager != null)
 				{
@@ -302,8 +302,8 @@ namespace CALRILIO.Data.SqlClient
 				// The dynamic command already receives start and pageLength, so every returned row
 				// is kept here. count falls back to the number of rows read when no total result
 				// set follows.
-				ThuVienDocGiaProviderBaseCore.Fill(reader, recordsTotal, 0, int.MaxValue);
-				count = recordsTotal.Count;
+				ThuVienDocGiaProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				count = rows.Count;
                if (reader.NextResult())
 				{
 					if (reader.Read())
@@ -312,7 +312,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				base.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", recordsTotal));
+				base.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
@@ -320,7 +320,7 @@ namespace CALRILIO.Data.SqlClient
 				commandWrapper = null;
 			}
 			
-			return recordsTotal;
+			return rows;
 		}
 		#endregion Find Methods
 		
@@ -341,10 +341,10 @@ namespace CALRILIO.Data.SqlClient
 			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThuVien_DocGia_Get_List", _useStoredProcedure);
             IDataReader reader = null;
 			
-			TList<ThuVienDocGia> recordsTotal = new TList<ThuVienDocGia>();
+			TList<ThuVienDocGia> rows = new TList<ThuVienDocGia>();
 			try
 			{				
-				base.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", recordsTotal));	
+				base.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", rows));	
 				
 				if (transactionManager != null)
 				{
@@ -355,7 +355,7 @@ namespace CALRILIO.Data.SqlClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-				ThuVienDocGiaProviderBaseCore.Fill(reader, recordsTotal, start, pageLength);
+				ThuVienDocGiaProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
 				if (reader.NextResult())
 				{
@@ -365,7 +365,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				base.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", recordsTotal));
+				base.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
 			}
 			finally
 			{
@@ -373,7 +373,7 @@ namespace CALRILIO.Data.SqlClient
 				commandWrapper = null;
 			}
 			
-			return recordsTotal;
+			return rows;
 		}
 		
 		/// <summary>
@@ -420,10 +420,10 @@ namespace CALRILIO.Data.SqlClient
 			database.AddInParameter(commandWrapper, "@PageSize", DbType.Int32, pageLength);
 			IDataReader reader = null;
 			
-			TList<ThuVienDocGia> recordsTotal = new TList<ThuVienDocGia>();
+			TList<ThuVienDocGia> rows = new TList<ThuVienDocGia>();
 			try
 			{
-				base.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", recordsTotal));
+				base.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 			
 				if (transactionManager != null)
 				{
@@ -437,8 +437,8 @@ namespace CALRILIO.Data.SqlClient
 				// Paging is done by the procedure through @PageIndex and @PageSize, so all
 				// returned rows are kept. count is the row count of this page unless a second
 				// result set supplies the total.
-				ThuVienDocGiaProviderBaseCore.Fill(reader, recordsTotal, 0, int.MaxValue);
-				count = recordsTotal.Count;
+				ThuVienDocGiaProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
+				count = rows.Count;
 				
 				if (reader.NextResult())
 				{
@@ -448,7 +448,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				base.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", recordsTotal));
+				base.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 			}
 			finally
 			{
@@ -456,7 +456,7 @@ namespace CALRILIO.Data.SqlClient
 				commandWrapper = null;
 			}
 			
-			return recordsTotal;
+			return rows;
 		}
 		
 		///<summary>
@@ -476,11 +476,11 @@ namespace CALRILIO.Data.SqlClient
 			database.AddInParameter(commandWrapper, "@MaSinhVien", DbType.AnsiString, _maSinhVien);
 			IDataReader reader = null;
 			
-			TList<ThuVienDocGia> recordsTotal = new TList<ThuVienDocGia>();
+			TList<ThuVienDocGia> rows = new TList<ThuVienDocGia>();
 			
 			try
 			{
-				base.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetByMaSinhVien", recordsTotal));
+				base.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetByMaSinhVien", rows));
 			
 				if (transactionManager != null)
 				{
@@ -493,7 +493,7 @@ namespace CALRILIO.Data.SqlClient
 				
 				// Even when looking up by key, start and pageLength still limit the rows that Fill
 				// keeps. This also limits what the uniqueness check below can see.
-				ThuVienDocGiaProviderBaseCore.Fill(reader, recordsTotal, start, pageLength);
+				ThuVienDocGiaProviderBaseCore.Fill(reader, rows, start, pageLength);
 				count = -1;
 				if (reader.NextResult())
 				{
@@ -503,7 +503,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				base.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByMaSinhVien", recordsTotal));
+				base.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByMaSinhVien", rows));
 			}
 			finally
 			{
@@ -513,11 +513,11 @@ namespace CALRILIO.Data.SqlClient
 			
 			// One row returns the entity, zero rows return null, and more than one row throws. The
 			// check runs on the filled list, after the reader has been closed.
-			if (recordsTotal.Count == 1)
+			if (rows.Count == 1)
 			{
-				return recordsTotal[0];
+				return rows[0];
 			}
-			else if (recordsTotal.Count == 0)
+			else if (rows.Count == 0)
 			{
 				return null;
 			}
@@ -554,18 +554,18 @@ namespace CALRILIO.Data.SqlClient
 			sqlBulkCopy.BulkCopyTimeout = 360;
 			sqlBulkCopy.DestinationTableName = "ThuVien_DocGia";
 			DataTable dataTable = new DataTable();			
-			DataColumn dataColumn0 = dataTable.Columns.Add("MaSinhVien", typeof(System.String));
+			DataColumn maSinhVienColumn = dataTable.Columns.Add("MaSinhVien", typeof(System.String));
 			// Every column rejects null. A row with a null name or code fails when it is added to
 			// the table, before anything is sent.
-			dataColumn0.AllowDBNull = false;
-			DataColumn dataColumn1 = dataTable.Columns.Add("NgayCap", typeof(System.DateTime));
-			dataColumn1.AllowDBNull = false;
-			DataColumn dataColumn2 = dataTable.Columns.Add("HoTen", typeof(System.String));
-			dataColumn2.AllowDBNull = false;
-			DataColumn dataColumn3 = dataTable.Columns.Add("GioiTinh", typeof(System.Boolean));
-			dataColumn3.AllowDBNull = false;
-			DataColumn dataColumn4 = dataTable.Columns.Add("TrangThai", typeof(System.Boolean));
-			dataColumn4.AllowDBNull = false;
+			maSinhVienColumn.AllowDBNull = false;
+			DataColumn ngayCapColumn = dataTable.Columns.Add("NgayCap", typeof(System.DateTime));
+			ngayCapColumn.AllowDBNull = false;
+			DataColumn hoTenColumn = dataTable.Columns.Add("HoTen", typeof(System.String));
+			hoTenColumn.AllowDBNull = false;
+			DataColumn gioiTinhColumn = dataTable.Columns.Add("GioiTinh", typeof(System.Boolean));
+			gioiTinhColumn.AllowDBNull = false;
+			DataColumn trangThaiColumn = dataTable.Columns.Add("TrangThai", typeof(System.Boolean));
+			trangThaiColumn.AllowDBNull = false;
 			sqlBulkCopy.ColumnMappings.Add("MaSinhVien", "MaSinhVien");
 			sqlBulkCopy.ColumnMappings.Add("NgayCap", "NgayCap");
 			sqlBulkCopy.ColumnMappings.Add("HoTen", "HoTen");

@@ -109,8 +109,8 @@ namespace CALRILIO.Data.SqlClient
 			
 			if(DataRepository.Provider.EnableEntityTracking)
 			{
-				string pkFiqn = EntityLocator.ConstructKeyFromPkItems(typeof(ThuVienMuonSach), _id);
-				EntityManager.StopTracking(pkFiqn);
+				string entityKey = EntityLocator.ConstructKeyFromPkItems(typeof(ThuVienMuonSach), _id);
+				EntityManager.StopTracking(entityKey);
 			}
 			
 			this.OnDataRequested(new CALRILIO.Data.Bases.CommandEventArgs(commandWrapper, "Delete"));
@@ -162,25 +162,25 @@ namespace CALRILIO.Data.SqlClient
 			
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] parts = whereClause.ToLower().Split('|');
-			char[] crit = new[] { '=' };
-			char[] remQuote = new [] { '\'' };
+			char[] equalToArray = new[] { '=' };
+			char[] singleQuoteArray = new [] { '\'' };
 			foreach (string part in parts)
 			{
 				if (part.Trim().StartsWith("id ")||part.Trim().StartsWith("id="))
 				{
-					database.SetParameterValue(commandWrapper, "@Id", part.Trim().Remove(0,2).Trim().TrimStart(crit).Trim().Trim(remQuote));
+					database.SetParameterValue(commandWrapper, "@Id", part.Trim().Remove(0,2).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
 				}
 				else if (part.Trim().StartsWith("masinhvien ")||part.Trim().StartsWith("masinhvien="))
 				{
-					database.SetParameterValue(commandWrapper, "@MaSinhVien", part.Trim().Remove(0,10).Trim().TrimStart(crit).Trim().Trim(remQuote));
+					database.SetParameterValue(commandWrapper, "@MaSinhVien", part.Trim().Remove(0,10).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
 				}
 				else if (part.Trim().StartsWith("ngaymuon ")||part.Trim().StartsWith("ngaymuon="))
 				{
-					database.SetParameterValue(commandWrapper, "@NgayMuon", part.Trim().Remove(0,8).Trim().TrimStart(crit).Trim().Trim(remQuote));
+					database.SetParameterValue(commandWrapper, "@NgayMuon", part.Trim().Remove(0,8).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
 				}
 				else if (part.Trim().StartsWith("ngayhen ")||part.Trim().StartsWith("ngayhen="))
 				{
-					database.SetParameterValue(commandWrapper, "@NgayHen", part.Trim().Remove(0,7).Trim().TrimStart(crit).Trim().Trim(remQuote));
+					database.SetParameterValue(commandWrapper, "@NgayHen", part.Trim().Remove(0,7).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
 				}
 				else throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + part);
 			}
@@ -547,15 +547,15 @@ namespace CALRILIO.Data.SqlClient
 			
 			//Create DataTable which will be used as source
 			DataTable dataSource = new DataTable();
-			DataColumn align = null;
-			align = dataSource.Columns.Add("Id", typeof(int));
-			align.AllowDBNull = false;
-			align = dataSource.Columns.Add("MaSinhVien", typeof(string));
-			align.AllowDBNull = false;
-			align = dataSource.Columns.Add("NgayMuon", typeof(System.DateTime));
-			align.AllowDBNull = false;
-			align = dataSource.Columns.Add("NgayHen", typeof(System.DateTime));
-			align.AllowDBNull = false;
+			DataColumn column = null;
+			column = dataSource.Columns.Add("Id", typeof(int));
+			column.AllowDBNull = false;
+			column = dataSource.Columns.Add("MaSinhVien", typeof(string));
+			column.AllowDBNull = false;
+			column = dataSource.Columns.Add("NgayMuon", typeof(System.DateTime));
+			column.AllowDBNull = false;
+			column = dataSource.Columns.Add("NgayHen", typeof(System.DateTime));
+			column.AllowDBNull = false;
 			
 			//Add Column Mappings to SqlBulkCopy instance using each column name defined in the DataTable
 			copy.ColumnMappings.Add("Id", "Id");

@@ -109,8 +109,8 @@ namespace CALRILIO.Data.SqlClient
 			
 			if(DataRepository.Provider.EnableEntityTracking)
 			{
-				string pkFiqn = EntityLocator.ConstructKeyFromPkItems(typeof(ThuVienNhaXuatBan), _id);
-				EntityManager.StopTracking(pkFiqn);
+				string entityKey = EntityLocator.ConstructKeyFromPkItems(typeof(ThuVienNhaXuatBan), _id);
+				EntityManager.StopTracking(entityKey);
 			}
 			
 			this.OnDataRequested(new CALRILIO.Data.Bases.CommandEventArgs(commandWrapper, "Delete"));
@@ -160,17 +160,17 @@ namespace CALRILIO.Data.SqlClient
 			
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
 			string[] parts = whereClause.ToLower().Split('|');
-			char[] crit = new[] { '=' };
-			char[] remQuote = new [] { '\'' };
+			char[] equalToArray = new[] { '=' };
+			char[] singleQuoteArray = new [] { '\'' };
 			foreach (string part in parts)
 			{
 				if (part.Trim().StartsWith("id ")||part.Trim().StartsWith("id="))
 				{
-					database.SetParameterValue(commandWrapper, "@Id", part.Trim().Remove(0,2).Trim().TrimStart(crit).Trim().Trim(remQuote));
+					database.SetParameterValue(commandWrapper, "@Id", part.Trim().Remove(0,2).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
 				}
 				else if (part.Trim().StartsWith("tennhaxuatban ")||part.Trim().StartsWith("tennhaxuatban="))
 				{
-					database.SetParameterValue(commandWrapper, "@TenNhaXuatBan", part.Trim().Remove(0,13).Trim().TrimStart(crit).Trim().Trim(remQuote));
+					database.SetParameterValue(commandWrapper, "@TenNhaXuatBan", part.Trim().Remove(0,13).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
 				}
 				else throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + part);
 			}
@@ -485,11 +485,11 @@ namespace CALRILIO.Data.SqlClient
 			
 			//Create DataTable which will be used as source
 			DataTable dataSource = new DataTable();
-			DataColumn align = null;
-			align = dataSource.Columns.Add("Id", typeof(int));
-			align.AllowDBNull = false;
-			align = dataSource.Columns.Add("TenNhaXuatBan", typeof(string));
-			align.AllowDBNull = false;
+			DataColumn column = null;
+			column = dataSource.Columns.Add("Id", typeof(int));
+			column.AllowDBNull = false;
+			column = dataSource.Columns.Add("TenNhaXuatBan", typeof(string));
+			column.AllowDBNull = false;
 			
 			//Add Column Mappings to SqlBulkCopy instance using each column name defined in the DataTable
 			copy.ColumnMappings.Add("Id", "Id");

@@ -189,8 +189,8 @@ namespace CALRILIO.Data.SqlClient
 			// Lowercasing happens after the split, so column names match case-insensitively, but
 			// the values passed on, including the author name, are lowercased as well.
 			string[] tmpWhere = whereClause.ToLower().Split("|".ToCharArray());
-			char[] charsToTrim = "=".ToCharArray();
-			char[] charsToTrimW = "'".ToCharArray();
+			char[] equalToArray = "=".ToCharArray();
+			char[] singleQuoteArray = "'".ToCharArray();
 			
 			foreach (string wsegment in tmpWhere)
 			{
@@ -199,31 +199,31 @@ namespace CALRILIO.Data.SqlClient
 					// Removes the 2-character column name, then the "=" and the quotes. For
 					// example "id = '5'" gives "5", which is passed as a string into the Int32
 					// parameter.
-					database.SetParameterValue(commandWrapper, "@Id", wsegment.Trim().Remove(0, 2).Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrimW));
+					database.SetParameterValue(commandWrapper, "@Id", wsegment.Trim().Remove(0, 2).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
 				}
 				else if (wsegment.Trim().StartsWith("tentacgia ") || wsegment.Trim().StartsWith("tentacgia="))
 				{
 					// 9 is the length of "tentacgia". A value like "tentacgia = 'nam'" leaves
 					// "nam". A LIKE or other operator is not stripped and goes through as part of
 					// the value.
-					database.SetParameterValue(commandWrapper, "@TenTacGia", wsegment.Trim().Remove(0, 9).Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrimW));
+					database.SetParameterValue(commandWrapper, "@TenTacGia", wsegment.Trim().Remove(0, 9).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
 				}
 				else if (wsegment.Trim().StartsWith("namsinh ") || wsegment.Trim().StartsWith("namsinh="))
 				{
 					// 7 is the length of "namsinh". The remaining text is handed to the Int32
 					// parameter without being parsed here.
-					database.SetParameterValue(commandWrapper, "@NamSinh", wsegment.Trim().Remove(0, 7).Trim().TrimStart(charsToTrim).Trim().Trim(charsToTrimW));
+					database.SetParameterValue(commandWrapper, "@NamSinh", wsegment.Trim().Remove(0, 7).Trim().TrimStart(equalToArray).Trim().Trim(singleQuoteArray));
 				}
 				else
 				throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + wsegment);
 			}
 			
 			IDataReader reader = null;
-			TList<ThuVienTacGia> rptList = new TList<ThuVienTacGia>();
+			TList<ThuVienTacGia> rows = new TList<ThuVienTacGia>();
 			
 			try
 			{
-				OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rptList));
+				OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -235,7 +235,7 @@ namespace CALRILIO.Data.SqlClient
 				
 				// The start and pageLength paging is applied on the client while filling, so the
 				// procedure still returns every matching row.
-				ThuVienTacGiaProviderBaseCore.Fill(reader, rptList, start, pageLength); 
+				ThuVienTacGiaProviderBaseCore.Fill(reader, rows, start, pageLength); 
 				
 				// As in the other providers, count is read only when NextResult finds a second result
 				// (the total), and otherwise it keeps its prior value.
@@ -247,7 +247,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rptList));		
+				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));		
 			}
 			finally
 			{
@@ -255,7 +255,7 @@ namespace CALRILIO.Data.SqlClient
 					reader.Close();
 			}
 
-			return rptList;
+			return rows;
 		}
 		
 		#endregion Find Methods
@@ -292,12 +292,12 @@ namespace CALRILIO.Data.SqlClient
 				database.AddInParameter(commandWrapper, filterParam.Name, filterParam.DbType, filterParam.GetValue());
 			}
 			
-			TList<ThuVienTacGia> rptList = new TList<ThuVienTacGia>();
+			TList<ThuVienTacGia> rows = new TList<ThuVienTacGia>();
 			IDataReader reader = null;
 			
 			try
 			{
-				OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rptList));
+				OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -309,11 +309,11 @@ namespace CALRILIO.Data.SqlClient
 				
 				// The paging values were already passed into the generated dynamic command, so
 				// every row returned is kept here.
-				ThuVienTacGiaProviderBaseCore.Fill(reader, rptList, 0, int.MaxValue);
+				ThuVienTacGiaProviderBaseCore.Fill(reader, rows, 0, int.MaxValue);
 				
 				// The default total is the number of rows filled. It is overwritten only under the
 				// same NextResult condition as the other readers.
-				count = rptList.Count;
+				count = rows.Count;
 				
 				if (reader.NextResult())
 				{ 
@@ -323,7 +323,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rptList));		
+				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));		
 			}
 			finally
 			{
@@ -331,7 +331,7 @@ namespace CALRILIO.Data.SqlClient
 					reader.Close();
 			}
 			
-			return rptList;
+			return rows;
 		}
 
 		#endregion Find Methods - Dynamic
@@ -353,11 +353,11 @@ namespace CALRILIO.Data.SqlClient
 			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThuVien_TacGia_Get_List", _useStoredProcedure);
 			
 			IDataReader reader = null;
-			TList<ThuVienTacGia> rptList = new TList<ThuVienTacGia>();
+			TList<ThuVienTacGia> rows = new TList<ThuVienTacGia>();
 			
 			try
 			{
-				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", rptList));
+				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -367,7 +367,7 @@ namespace CALRILIO.Data.SqlClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-				ThuVienTacGiaProviderBaseCore.Fill(reader, rptList, start, pageLength); 
+				ThuVienTacGiaProviderBaseCore.Fill(reader, rows, start, pageLength); 
 				count = -1; 
 				if (reader.NextResult())
 				{ 
@@ -377,7 +377,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rptList));		
+				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));		
 			}
 			finally
 			{
@@ -385,7 +385,7 @@ namespace CALRILIO.Data.SqlClient
 					reader.Close();
 			}
 			
-			return rptList;
+			return rows;
 		}
 		
 		/// <summary>
@@ -415,11 +415,11 @@ namespace CALRILIO.Data.SqlClient
 			database.AddInParameter(commandWrapper, "@PageIndex", DbType.Int32, start);
 			database.AddInParameter(commandWrapper, "@PageSize", DbType.Int32, pageLength);
 			IDataReader reader = null;
-			TList<ThuVienTacGia> rptList = new TList<ThuVienTacGia>();
+			TList<ThuVienTacGia> rows = new TList<ThuVienTacGia>();
 			
 			try
 			{
-				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", rptList));
+				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -429,8 +429,8 @@ namespace CALRILIO.Data.SqlClient
 					reader = Utility.ExecuteReader(database, commandWrapper);
 				}
 				
-				ThuVienTacGiaProviderBaseCore.Fill(reader, rptList, 0, int.MaxValue); 
-				count = rptList.Count;
+				ThuVienTacGiaProviderBaseCore.Fill(reader, rows, 0, int.MaxValue); 
+				count = rows.Count;
 				
 				if (reader.NextResult())
 				{ 
@@ -440,7 +440,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rptList));		
+				OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));		
 			}
 			catch (Exception)
 			{
@@ -451,7 +451,7 @@ namespace CALRILIO.Data.SqlClient
 				if (reader != null)
 					reader.Close();
 			}
-			return rptList;
+			return rows;
 		}
 		#endregion GetAll
 		#region GetById Methods
@@ -473,11 +473,11 @@ namespace CALRILIO.Data.SqlClient
 			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, _id);
 			
 			IDataReader reader = null;
-			TList<ThuVienTacGia> rptList = new TList<ThuVienTacGia>();
+			TList<ThuVienTacGia> rows = new TList<ThuVienTacGia>();
 			
 			try
 			{
-				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetById", rptList));
+				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetById", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -489,7 +489,7 @@ namespace CALRILIO.Data.SqlClient
 				
 				// The primary key lookup should give at most one row. Passing start or pageLength
 				// values that skip it makes the method return null even though the row exists.
-				ThuVienTacGiaProviderBaseCore.Fill(reader, rptList, start, pageLength); 
+				ThuVienTacGiaProviderBaseCore.Fill(reader, rows, start, pageLength); 
 				count = -1; 
 				if (reader.NextResult())
 				{ 
@@ -499,7 +499,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", rptList));		
+				OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", rows));		
 			}
 			finally
 			{
@@ -509,11 +509,11 @@ namespace CALRILIO.Data.SqlClient
 			
 			// Exactly one row returns the entity and zero rows returns null. More than one row
 			// means the key is not unique and raises a DataException.
-			if (rptList.Count == 1)
+			if (rows.Count == 1)
 			{
-				return rptList[0];
+				return rows[0];
 			}
-			else if (rptList.Count == 0)
+			else if (rows.Count == 0)
 			{
 				return null;
 			}

@@ -180,7 +180,7 @@ namespace CALRILIO.Data.SqlClient
 			// Lowercasing applies to values too, so "MaSinhVien = 'SV01'" sets @MaSinhVien to
 			// "sv01".
 			string[] conditions = whereClause.ToLower().Split('|');
-			char[] equalSeperator = {'='};
+			char[] equalSeparator = {'='};
 			char[] trimChar = {'\''};
 			foreach (string condition in conditions)
 			{
@@ -189,13 +189,13 @@ namespace CALRILIO.Data.SqlClient
 				// are removed. For example, "ngaytra = '2020-01-01'" yields "2020-01-01". Only
 				// equality is read: an operator such as "<" or "LIKE" stays in the value.
 				if (condition.Trim().StartsWith("id ") || condition.Trim().StartsWith("id="))
-					database.SetParameterValue(commandWrapper, "@Id", condition.Trim().Remove(0, 2).Trim().TrimStart(equalSeperator).Trim().Trim(trimChar));
+					database.SetParameterValue(commandWrapper, "@Id", condition.Trim().Remove(0, 2).Trim().TrimStart(equalSeparator).Trim().Trim(trimChar));
 				else if (condition.Trim().StartsWith("masinhvien ") || condition.Trim().StartsWith("masinhvien="))
-					database.SetParameterValue(commandWrapper, "@MaSinhVien", condition.Trim().Remove(0, 10).Trim().TrimStart(equalSeperator).Trim().Trim(trimChar));
+					database.SetParameterValue(commandWrapper, "@MaSinhVien", condition.Trim().Remove(0, 10).Trim().TrimStart(equalSeparator).Trim().Trim(trimChar));
 				else if (condition.Trim().StartsWith("ngaytra ") || condition.Trim().StartsWith("ngaytra="))
-					database.SetParameterValue(commandWrapper, "@NgayTra", condition.Trim().Remove(0, 7).Trim().TrimStart(equalSeperator).Trim().Trim(trimChar));
+					database.SetParameterValue(commandWrapper, "@NgayTra", condition.Trim().Remove(0, 7).Trim().TrimStart(equalSeparator).Trim().Trim(trimChar));
 				else if (condition.Trim().StartsWith("ghichu ") || condition.Trim().StartsWith("ghichu="))
-					database.SetParameterValue(commandWrapper, "@GhiChu", condition.Trim().Remove(0, 6).Trim().TrimStart(equalSeperator).Trim().Trim(trimChar));
+					database.SetParameterValue(commandWrapper, "@GhiChu", condition.Trim().Remove(0, 6).Trim().TrimStart(equalSeparator).Trim().Trim(trimChar));
 				else
 					throw new ArgumentException("Unable to use this part of the where clause in this version of Find: " + condition);
 			}
@@ -257,20 +257,20 @@ namespace CALRILIO.Data.SqlClient
 		{
 			
 			// A null parameter collection means no filter, so all rows are returned.
-			SqlFilterParameterCollection sfpc = null;
+			SqlFilterParameterCollection filters = null;
 			if (parameters == null)
-				sfpc = new SqlFilterParameterCollection();
+				filters = new SqlFilterParameterCollection();
 			else
-				sfpc = parameters.GetParameters();
+				filters = parameters.GetParameters();
 				
 			Database database = new SqlDatabase(_connectionString);
 			// Filters, ordering and paging are built into this command, so the reader below is
 			// filled without skipping rows. Each filter value is then added as a parameter under
 			// the name the collection gives it.
-			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThuVien_TraSach_Find_Dynamic", typeof(ThuVienTraSachColumn), sfpc, orderBy, start, pageLength);
-			for (int i = 0; i < sfpc.Count; i++)
+			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThuVien_TraSach_Find_Dynamic", typeof(ThuVienTraSachColumn), filters, orderBy, start, pageLength);
+			for (int i = 0; i < filters.Count; i++)
 			{
-				SqlFilterParameter item = (SqlFilterParameter) sfpc[i];
+				SqlFilterParameter item = (SqlFilterParameter) filters[i];
 				database.AddInParameter(commandWrapper, item.Name, item.DbType, item.GetValue());
 			}
 			

@@ -345,24 +345,24 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>A <see cref="TList{TinTuc}"/> class.</returns>
 		public override TList<TinTuc> Find(TransactionManager transactionManager, IFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
 		{			
-		    SqlFilterParameterCollection spParams = null;
+		    SqlFilterParameterCollection filters = null;
 
 		    // A null filter collection is treated as no filters rather than failing.
 		    if(parameters == null)		
-		        spParams = new SqlFilterParameterCollection();
+		        filters = new SqlFilterParameterCollection();
 		    else 
-		        spParams = parameters.GetParameters();
+		        filters = parameters.GetParameters();
 		
 		    Database database = new SqlDatabase(_connectionString);
 		    // Filters, sort order and paging go into the command builder here, so the rows already
 		    // come back as one page.
-		    DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.TinTuc_Find_Dynamic", typeof(TinTucColumn), spParams, orderBy, start, pageLength);
+		    DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.TinTuc_Find_Dynamic", typeof(TinTucColumn), filters, orderBy, start, pageLength);
 		
-		    foreach (SqlFilterParameter spParam in spParams)
+		    foreach (SqlFilterParameter filter in filters)
 		    {
 		        // Each filter parameter is bound by name so values never become part of the SQL
 		        // text.
-		        database.AddInParameter(commandWrapper, spParam.Name, spParam.DbType, spParam.GetValue());
+		        database.AddInParameter(commandWrapper, filter.Name, filter.DbType, filter.GetValue());
 		    }
 
             TList<TinTuc> rows = new TList<TinTuc>();

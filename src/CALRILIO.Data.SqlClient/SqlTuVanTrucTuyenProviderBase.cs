@@ -103,12 +103,12 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>Returns true on success, false otherwise.</returns>
 		public override bool Delete(TransactionManager transactionManager, int _id)
 		{
-			Database _db = new SqlDatabase(_connectionString);
-			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(_db, "dbo.TuVanTrucTuyen_Delete", _useStoredProcedure);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(database, "dbo.TuVanTrucTuyen_Delete", _useStoredProcedure);
 			
 			// Add Parameters to SPROC
 			
-			_db.AddInParameter(cmd, "@Id", DbType.Int32, _id);
+			database.AddInParameter(cmd, "@Id", DbType.Int32, _id);
 	
 			OnDataRequesting(new CommandEventArgs(cmd, "Delete"));
 
@@ -119,7 +119,7 @@ namespace CALRILIO.Data.SqlClient
 			}
 			else
 			{
-				rowsAffected = Utility.ExecuteNonQuery(_db, cmd);
+				rowsAffected = Utility.ExecuteNonQuery(database, cmd);
 			}
 			
 			// The cache entry is removed even when no row was deleted, so a stale cached copy
@@ -179,8 +179,8 @@ namespace CALRILIO.Data.SqlClient
             if ( whereClause.IndexOf(";") > -1) //possible sql injection attack
                 return new TList<TuVanTrucTuyen>();
 			
-			Database _db = new SqlDatabase(_connectionString);
-			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(_db, "dbo.TuVanTrucTuyen_Find", _useStoredProcedure);			
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(database, "dbo.TuVanTrucTuyen_Find", _useStoredProcedure);			
 			
 			// Add Parameters to SPROC
 			bool searchUsingOr = false;
@@ -188,12 +188,12 @@ namespace CALRILIO.Data.SqlClient
 			// opens with "OR" still searches with AND. Because the check is case sensitive, a
 			// lowercase " or " never sets the flag and stays part of the value.
 			if(whereClause.IndexOf(" OR ") > 0) searchUsingOr = true;
-			_db.AddInParameter(cmd, "@SearchUsingOR", DbType.Boolean, searchUsingOr);
+			database.AddInParameter(cmd, "@SearchUsingOR", DbType.Boolean, searchUsingOr);
 			
-			_db.AddInParameter(cmd, "@Id", DbType.Int32, System.DBNull.Value);
-			_db.AddInParameter(cmd, "@TenTuVan", DbType.String, System.DBNull.Value);
-			_db.AddInParameter(cmd, "@Nick", DbType.AnsiString, System.DBNull.Value);
-			_db.AddInParameter(cmd, "@TrangThai", DbType.Boolean, System.DBNull.Value);
+			database.AddInParameter(cmd, "@Id", DbType.Int32, System.DBNull.Value);
+			database.AddInParameter(cmd, "@TenTuVan", DbType.String, System.DBNull.Value);
+			database.AddInParameter(cmd, "@Nick", DbType.AnsiString, System.DBNull.Value);
+			database.AddInParameter(cmd, "@TrangThai", DbType.Boolean, System.DBNull.Value);
 		
 			//Parse the WHERE Clause looking for Field = Value pairs
 			whereClause = whereClause.Replace(" AND ", "|").Replace(" OR ", "|");
@@ -210,20 +210,20 @@ namespace CALRILIO.Data.SqlClient
 				// count must equal the length of its own prefix.
 				if(s.Trim().StartsWith("id ") || s.Trim().StartsWith("id="))
 				{
-					_db.SetParameterValue(cmd, "@Id", s.Trim().Remove(0, 2).Trim().TrimStart(EQ).Trim().Trim(Quote));
+					database.SetParameterValue(cmd, "@Id", s.Trim().Remove(0, 2).Trim().TrimStart(EQ).Trim().Trim(Quote));
 				}
 				else if(s.Trim().StartsWith("tentuvan ") || s.Trim().StartsWith("tentuvan="))
 				{
-					_db.SetParameterValue(cmd, "@TenTuVan", s.Trim().Remove(0, 8).Trim().TrimStart(EQ).Trim().Trim(Quote));
+					database.SetParameterValue(cmd, "@TenTuVan", s.Trim().Remove(0, 8).Trim().TrimStart(EQ).Trim().Trim(Quote));
 				}
 				else if(s.Trim().StartsWith("nick ") || s.Trim().StartsWith("nick="))
 				{
-					_db.SetParameterValue(cmd, "@Nick", s.Trim().Remove(0, 4).Trim().TrimStart(EQ).Trim().Trim(Quote));
+					database.SetParameterValue(cmd, "@Nick", s.Trim().Remove(0, 4).Trim().TrimStart(EQ).Trim().Trim(Quote));
 				}
 				else if(s.Trim().StartsWith("trangthai ") || s.Trim().StartsWith("trangthai="))
 				{
 					string boolStr = s.Trim().Remove(0, 9).Trim().TrimStart(EQ).Trim().Trim(Quote);
-					_db.SetParameterValue(cmd, "@TrangThai", boolStr);
+					database.SetParameterValue(cmd, "@TrangThai", boolStr);
 				}
 				else
 				{
@@ -246,7 +246,7 @@ namespace CALRILIO.Data.SqlClient
 				}
 				else
 				{				
-					reader = Utility.ExecuteReader(_db, cmd);
+					reader = Utility.ExecuteReader(database, cmd);
 				}
 
                 // Paging happens on the client here: Fill skips start rows and keeps up to
@@ -294,15 +294,15 @@ namespace CALRILIO.Data.SqlClient
 			else
 				whereParamsSql = parameters.GetParameters();
 							
-			Database _db = new SqlDatabase(_connectionString);
-			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(_db, "dbo.TuVanTrucTuyen_Find_Dynamic", typeof(TuVanTrucTuyenColumn), whereParamsSql, orderBy, start, pageLength);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(database, "dbo.TuVanTrucTuyen_Find_Dynamic", typeof(TuVanTrucTuyenColumn), whereParamsSql, orderBy, start, pageLength);
 
             // Each filter's value is bound as a parameter under the filter's own name. That name
             // has to match a placeholder in the generated dynamic command, or the command fails.
             for (int index = 0; index < whereParamsSql.Count; index++)
             {
                 SqlFilterParameter filter = whereParamsSql[index];
-                _db.AddInParameter(cmd, filter.Name, filter.DbType, filter.GetValue());
+                database.AddInParameter(cmd, filter.Name, filter.DbType, filter.GetValue());
             }
 
 			TList<TuVanTrucTuyen> rows = new TList<TuVanTrucTuyen>();
@@ -318,7 +318,7 @@ namespace CALRILIO.Data.SqlClient
 				}
 				else
 				{				
-					reader = Utility.ExecuteReader(_db, cmd);
+					reader = Utility.ExecuteReader(database, cmd);
 				}
 
                 // The dynamic command already gets start and pageLength, so all returned rows are
@@ -356,8 +356,8 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>Returns a typed <see cref="TList&lt;TuVanTrucTuyen&gt;"/> class.</returns>
 		public override TList<TuVanTrucTuyen> GetAll(TransactionManager transactionManager, int start, int pageLength, out int count)
 		{
-			Database _db = new SqlDatabase(_connectionString);
-            DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(_db, "dbo.TuVanTrucTuyen_Get_List", _useStoredProcedure);
+			Database database = new SqlDatabase(_connectionString);
+            DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(database, "dbo.TuVanTrucTuyen_Get_List", _useStoredProcedure);
 			
 			IDataReader reader = null;
 			TList<TuVanTrucTuyen> rows = new TList<TuVanTrucTuyen>();
@@ -372,7 +372,7 @@ namespace CALRILIO.Data.SqlClient
 				}
 				else
 				{				
-					reader = Utility.ExecuteReader(_db, cmd);
+					reader = Utility.ExecuteReader(database, cmd);
 				}
 				
                 TuVanTrucTuyenProviderBaseCore.Fill(reader, rows, start, pageLength);
@@ -412,8 +412,8 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>An <see cref="TList&lt;TuVanTrucTuyen&gt;"/> class that contains the current page.</returns>
 		public override TList<TuVanTrucTuyen> GetPaged(TransactionManager transactionManager, string whereClause, string orderBy, int start, int pageLength, out int count)
 		{
-			Database _db = new SqlDatabase(_connectionString);
-			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(_db, "dbo.TuVanTrucTuyen_GetPaged", _useStoredProcedure);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(database, "dbo.TuVanTrucTuyen_GetPaged", _useStoredProcedure);
 			
 			// The text is rewritten only when the command is plain SQL. A stored procedure call is
 			// left unchanged.
@@ -425,12 +425,12 @@ namespace CALRILIO.Data.SqlClient
 			}
 			
 			// Add Parameters to SPROC
-			_db.AddInParameter(cmd, "@WhereClause", DbType.String, whereClause);
-			_db.AddInParameter(cmd, "@OrderBy", DbType.String, orderBy);
+			database.AddInParameter(cmd, "@WhereClause", DbType.String, whereClause);
+			database.AddInParameter(cmd, "@OrderBy", DbType.String, orderBy);
 			// start is sent as the page index, not as a row offset. How it is turned into rows is
 			// up to the procedure.
-			_db.AddInParameter(cmd, "@PageIndex", DbType.Int32, start);
-			_db.AddInParameter(cmd, "@PageSize", DbType.Int32, pageLength);
+			database.AddInParameter(cmd, "@PageIndex", DbType.Int32, start);
+			database.AddInParameter(cmd, "@PageSize", DbType.Int32, pageLength);
 			
 			IDataReader reader = null;
 			TList<TuVanTrucTuyen> rows = new TList<TuVanTrucTuyen>();
@@ -445,7 +445,7 @@ namespace CALRILIO.Data.SqlClient
 				}
 				else
 				{				
-					reader = Utility.ExecuteReader(_db, cmd);
+					reader = Utility.ExecuteReader(database, cmd);
 				}
 				
                 // @PageIndex and @PageSize make the server return only the requested page, so
@@ -488,10 +488,10 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>Returns a <see cref="TuVanTrucTuyen"/> class.</returns>
 		public override TuVanTrucTuyen GetById(TransactionManager transactionManager, int _id, int start, int pageLength, out int count)
 		{
-			Database _db = new SqlDatabase(_connectionString);
-            DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(_db, "dbo.TuVanTrucTuyen_GetById", _useStoredProcedure);		
+			Database database = new SqlDatabase(_connectionString);
+            DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(database, "dbo.TuVanTrucTuyen_GetById", _useStoredProcedure);		
 				
-			_db.AddInParameter(cmd, "@Id", DbType.Int32, _id);
+			database.AddInParameter(cmd, "@Id", DbType.Int32, _id);
 				
 			IDataReader reader = null;
 			TList<TuVanTrucTuyen> rows = new TList<TuVanTrucTuyen>();
@@ -506,7 +506,7 @@ namespace CALRILIO.Data.SqlClient
 				}
 				else
 				{				
-					reader = Utility.ExecuteReader(_db, cmd);
+					reader = Utility.ExecuteReader(database, cmd);
 				}
 				
                 // start and pageLength still apply to this key lookup; a start above 0 skips the
@@ -574,18 +574,18 @@ namespace CALRILIO.Data.SqlClient
 			bulkCopy.BulkCopyTimeout = 360;
 			bulkCopy.DestinationTableName = "TuVanTrucTuyen";
 			
-			DataTable _dataTable = new DataTable();
+			DataTable dataTable = new DataTable();
 			// Id is copied as supplied, so the entities must already carry their key values. Every
 			// column rejects null, and a null name or nick fails when the row is added to the
 			// table, before anything is sent.
-			DataColumn c1 = _dataTable.Columns.Add( "Id", typeof(int));
-			c1.AllowDBNull = false;
-			DataColumn c2 = _dataTable.Columns.Add( "TenTuVan", typeof(string));
-			c2.AllowDBNull = false;
-			DataColumn c3 = _dataTable.Columns.Add( "Nick", typeof(string));
-			c3.AllowDBNull = false;
-			DataColumn c4 = _dataTable.Columns.Add( "TrangThai", typeof(Boolean));
-			c4.AllowDBNull = false;
+			DataColumn idColumn = dataTable.Columns.Add( "Id", typeof(int));
+			idColumn.AllowDBNull = false;
+			DataColumn tenTuVanColumn = dataTable.Columns.Add( "TenTuVan", typeof(string));
+			tenTuVanColumn.AllowDBNull = false;
+			DataColumn nickColumn = dataTable.Columns.Add( "Nick", typeof(string));
+			nickColumn.AllowDBNull = false;
+			DataColumn trangThaiColumn = dataTable.Columns.Add( "TrangThai", typeof(Boolean));
+			trangThaiColumn.AllowDBNull = false;
 			
 			bulkCopy.ColumnMappings.Add( "Id", "Id" );
 			bulkCopy.ColumnMappings.Add( "TenTuVan", "TenTuVan" );
@@ -601,19 +601,19 @@ namespace CALRILIO.Data.SqlClient
 					continue;
 				}
 				
-				DataRow row = _dataTable.NewRow();
+				DataRow row = dataTable.NewRow();
 				row[ "Id" ] = entity.Id;
 				row[ "TenTuVan" ] = entity.TenTuVan;
 				row[ "Nick" ] = entity.Nick;
 				row[ "TrangThai" ] = entity.TrangThai;
-				_dataTable.Rows.Add(row);
+				dataTable.Rows.Add(row);
 			}
 			
 			// WriteToServer sends every row in one call. If it throws, no entity is accepted, so
 			// all of them stay in the Added state and can be retried.
 			try
 			{
-				bulkCopy.WriteToServer(_dataTable);
+				bulkCopy.WriteToServer(dataTable);
 			}
 			finally
 			{
@@ -649,17 +649,17 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>Returns a flag indicating success (true) or failure (false).</returns>
 		public override bool Insert(TransactionManager transactionManager, TuVanTrucTuyen entity)
 		{
-			Database _db = new SqlDatabase(_connectionString);
-			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(_db, "dbo.TuVanTrucTuyen_Insert", _useStoredProcedure);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(database, "dbo.TuVanTrucTuyen_Insert", _useStoredProcedure);
 			
 			
 			// Add Parameter to SPROC
-			_db.AddOutParameter(cmd, "@Id", DbType.Int32, 4);
-			_db.AddInParameter(cmd, "@TenTuVan", DbType.String, entity.TenTuVan);
+			database.AddOutParameter(cmd, "@Id", DbType.Int32, 4);
+			database.AddInParameter(cmd, "@TenTuVan", DbType.String, entity.TenTuVan);
 			// Nick is sent as AnsiString (varchar), unlike TenTuVan, which is sent as String
 			// (nvarchar). Characters outside the database code page may not survive in a nick.
-			_db.AddInParameter(cmd, "@Nick", DbType.AnsiString, entity.Nick);
-			_db.AddInParameter(cmd, "@TrangThai", DbType.Boolean, entity.TrangThai);
+			database.AddInParameter(cmd, "@Nick", DbType.AnsiString, entity.Nick);
+			database.AddInParameter(cmd, "@TrangThai", DbType.Boolean, entity.TrangThai);
 		
 			int results = 0;
 			
@@ -671,11 +671,11 @@ namespace CALRILIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery(_db, cmd);
+				results = Utility.ExecuteNonQuery(database, cmd);
 			}
 
 			// Retrieve the output values and re-populate the Entity
-			object _Id = _db.GetParameterValue(cmd, "@Id");
+			object _Id = database.GetParameterValue(cmd, "@Id");
 			// The cast throws if the procedure leaves @Id as DBNull, which happens when no
 			// identity value was produced.
 			entity.Id = (int) _Id;
@@ -702,13 +702,13 @@ namespace CALRILIO.Data.SqlClient
 		/// <returns>Returns a flag indicating success (true) or failure (false).</returns>
 		public override bool Update(TransactionManager transactionManager, TuVanTrucTuyen entity)
 		{
-			Database _db = new SqlDatabase(_connectionString);
-			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(_db, "dbo.TuVanTrucTuyen_Update", _useStoredProcedure);
+			Database database = new SqlDatabase(_connectionString);
+			DbCommand cmd = StoredProcedureProvider.GetCommandWrapper(database, "dbo.TuVanTrucTuyen_Update", _useStoredProcedure);
 			
-			_db.AddInParameter(cmd, "@Id", DbType.Int32, entity.Id);
-			_db.AddInParameter(cmd, "@TenTuVan", DbType.String, entity.TenTuVan);
-			_db.AddInParameter(cmd, "@Nick", DbType.AnsiString, entity.Nick);
-			_db.AddInParameter(cmd, "@TrangThai", DbType.Boolean, entity.TrangThai);
+			database.AddInParameter(cmd, "@Id", DbType.Int32, entity.Id);
+			database.AddInParameter(cmd, "@TenTuVan", DbType.String, entity.TenTuVan);
+			database.AddInParameter(cmd, "@Nick", DbType.AnsiString, entity.Nick);
+			database.AddInParameter(cmd, "@TrangThai", DbType.Boolean, entity.TrangThai);
 		
 			int results = 0;
 
@@ -720,7 +720,7 @@ namespace CALRILIO.Data.SqlClient
 			}
 			else
 			{
-				results = Utility.ExecuteNonQuery(_db, cmd);
+				results = Utility.ExecuteNonQuery(database, cmd);
 			}
 
 			// The cached copy is dropped after every update, whatever the row count. The next read
