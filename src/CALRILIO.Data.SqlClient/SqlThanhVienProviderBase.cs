@@ -1,6 +1,5 @@
 #region Using Directives
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
@@ -255,7 +254,7 @@ namespace CALRILIO.Data.SqlClient
 			TList<ThanhVien> tmp = new TList<ThanhVien>();
 			try
 			{
-				OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", (IList)(tmp)));
+				OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", tmp));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -277,7 +276,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", (IList)(tmp)));
+				OnDataRequested(new CommandEventArgs(commandWrapper, "Find", tmp));
 			}
 			finally
 			{
@@ -331,7 +330,7 @@ namespace CALRILIO.Data.SqlClient
 			
 			try
 			{
-				OnDataRequesting(new CommandEventArgs(dbCommand, "Find", (IList)(tmp)));
+				OnDataRequesting(new CommandEventArgs(dbCommand, "Find", tmp));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, dbCommand);
@@ -357,7 +356,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				OnDataRequested(new CommandEventArgs(dbCommand, "Find", (IList)(tmp)));
+				OnDataRequested(new CommandEventArgs(dbCommand, "Find", tmp));
 			}
 			finally
 			{
@@ -393,7 +392,7 @@ namespace CALRILIO.Data.SqlClient
 			TList<ThanhVien> tmp = new TList<ThanhVien>();
 			try
 			{
-				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", (IList)(tmp)));
+				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", tmp));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -413,7 +412,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", (IList)(tmp)));
+				OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", tmp));
 			}
 			finally
 			{
@@ -462,7 +461,7 @@ namespace CALRILIO.Data.SqlClient
 			TList<ThanhVien> tmp = new TList<ThanhVien>();
 			try
 			{	
-				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", (IList)(tmp)));
+				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", tmp));
 				
 				if (transactionManager != null)
 				{
@@ -486,7 +485,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", (IList)(tmp)));
+				OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", tmp));
 			}
 			catch(Exception)
 			{
@@ -524,7 +523,7 @@ namespace CALRILIO.Data.SqlClient
 			TList<ThanhVien> tmp = new TList<ThanhVien>();
 			try
 			{
-				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetByIdLoaiThanhVien", (IList)(tmp)));
+				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetByIdLoaiThanhVien", tmp));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -544,7 +543,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByIdLoaiThanhVien", (IList)(tmp)));
+				OnDataRequested(new CommandEventArgs(commandWrapper, "GetByIdLoaiThanhVien", tmp));
 			}
 			finally
 			{
@@ -578,7 +577,7 @@ namespace CALRILIO.Data.SqlClient
 			TList<ThanhVien> tmp = new TList<ThanhVien>();
 			try
 			{
-				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetById", (IList)(tmp)));
+				OnDataRequesting(new CommandEventArgs(commandWrapper, "GetById", tmp));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -599,7 +598,7 @@ namespace CALRILIO.Data.SqlClient
 					}
 				}
 				
-				OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", (IList)(tmp)));
+				OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", tmp));
 			}
 			finally
 			{

@@ -111,8 +111,7 @@ namespace CALRILIO.Data.SqlClient
 			// If we are tracking this entity, ensure that we discard the entity
 			if (DataRepository.Provider.EnableEntityTracking)
 			{
-				string keystring;
-				keystring = EntityLocator.ConstructKeyFromPkItems(typeof(ThuVienCtxb), _id);
+				string keystring = EntityLocator.ConstructKeyFromPkItems(typeof(ThuVienCtxb), _id);
 				EntityManager.StopTracking(keystring);
 			}
 
@@ -285,7 +284,7 @@ namespace CALRILIO.Data.SqlClient
 			
 			for (int i = 0; i < filters.Count; i++)
 			{
-				SqlFilterParameter param = (SqlFilterParameter) filters[i];
+				SqlFilterParameter param = filters[i];
 				database.AddInParameter(commandWrapper, param.Name, param.DbType, param.GetValue());
 			}
 			TList<ThuVienCtxb> rows = new TList<ThuVienCtxb>();
@@ -597,7 +596,7 @@ namespace CALRILIO.Data.SqlClient
 			// An open transaction makes the bulk copy use its connection and transaction, so the
 			// rows commit or roll back together with it. Without one, the copy opens its own
 			// connection.
-			if (transactionManager != null && transactionManager.IsOpen == true)
+			if (transactionManager != null && transactionManager.IsOpen)
 			{
 				SqlConnection sqlConnection = transactionManager.TransactionObject.Connection as SqlConnection;
 				SqlTransaction sqlTransaction = transactionManager.TransactionObject as SqlTransaction;
@@ -729,17 +728,17 @@ namespace CALRILIO.Data.SqlClient
 			// back after the insert.
 			database.AddOutParameter(commandWrapper, "@Id", DbType.Int32, 4);
 			
-			database.AddInParameter(commandWrapper, "@IdNhaXuatBan", DbType.Int32, (System.Int32) entity.IdNhaXuatBan);
-			database.AddInParameter(commandWrapper, "@IdTaiLieu", DbType.Int32, (System.Int32) entity.IdTaiLieu);
+			database.AddInParameter(commandWrapper, "@IdNhaXuatBan", DbType.Int32, entity.IdNhaXuatBan);
+			database.AddInParameter(commandWrapper, "@IdTaiLieu", DbType.Int32, entity.IdTaiLieu);
 			// Empty nullable fields are sent as DBNull, which the command needs instead of a null
 			// reference.
 			database.AddInParameter(commandWrapper, "@LanXb", DbType.Int32, (entity.LanXb.HasValue)? (object) entity.LanXb : System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@NamXb", DbType.Int32, (entity.NamXb.HasValue)? (object) entity.NamXb : System.DBNull.Value);
-			database.AddInParameter(commandWrapper, "@KhoGiay", DbType.AnsiString, (System.String) entity.KhoGiay);
+			database.AddInParameter(commandWrapper, "@KhoGiay", DbType.AnsiString, entity.KhoGiay);
 			database.AddInParameter(commandWrapper, "@SoTrang", DbType.Int32, (entity.SoTrang.HasValue)? (object) entity.SoTrang : System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@Gia", DbType.Double, (entity.Gia.HasValue)? (object) entity.Gia : System.DBNull.Value);
-			database.AddInParameter(commandWrapper, "@KemCd", DbType.Boolean, (System.Boolean) entity.KemCd);
-			database.AddInParameter(commandWrapper, "@NgayCapNhat", DbType.DateTime, (System.DateTime) entity.NgayCapNhat);
+			database.AddInParameter(commandWrapper, "@KemCd", DbType.Boolean, entity.KemCd);
+			database.AddInParameter(commandWrapper, "@NgayCapNhat", DbType.DateTime, entity.NgayCapNhat);
 			
 			int results = 0;
 			this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Insert", entity));
@@ -776,16 +775,16 @@ namespace CALRILIO.Data.SqlClient
             Database database = new SqlDatabase(_connectionString);
             DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThuVien_CTXB_Update", _useStoredProcedure);
 			
-			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, (System.Int32) entity.Id);
-			database.AddInParameter(commandWrapper, "@IdNhaXuatBan", DbType.Int32, (System.Int32) entity.IdNhaXuatBan);
-			database.AddInParameter(commandWrapper, "@IdTaiLieu", DbType.Int32, (System.Int32) entity.IdTaiLieu);
+			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, entity.Id);
+			database.AddInParameter(commandWrapper, "@IdNhaXuatBan", DbType.Int32, entity.IdNhaXuatBan);
+			database.AddInParameter(commandWrapper, "@IdTaiLieu", DbType.Int32, entity.IdTaiLieu);
 			database.AddInParameter(commandWrapper, "@LanXb", DbType.Int32, (entity.LanXb.HasValue)? (object) entity.LanXb : System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@NamXb", DbType.Int32, (entity.NamXb.HasValue)? (object) entity.NamXb : System.DBNull.Value);
-			database.AddInParameter(commandWrapper, "@KhoGiay", DbType.AnsiString, (System.String) entity.KhoGiay);
+			database.AddInParameter(commandWrapper, "@KhoGiay", DbType.AnsiString, entity.KhoGiay);
 			database.AddInParameter(commandWrapper, "@SoTrang", DbType.Int32, (entity.SoTrang.HasValue)? (object) entity.SoTrang : System.DBNull.Value);
 			database.AddInParameter(commandWrapper, "@Gia", DbType.Double, (entity.Gia.HasValue)? (object) entity.Gia : System.DBNull.Value);
-			database.AddInParameter(commandWrapper, "@KemCd", DbType.Boolean, (System.Boolean) entity.KemCd);
-			database.AddInParameter(commandWrapper, "@NgayCapNhat", DbType.DateTime, (System.DateTime) entity.NgayCapNhat);
+			database.AddInParameter(commandWrapper, "@KemCd", DbType.Boolean, entity.KemCd);
+			database.AddInParameter(commandWrapper, "@NgayCapNhat", DbType.DateTime, entity.NgayCapNhat);
 			
 			int results = 0;
 			this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Update", entity));

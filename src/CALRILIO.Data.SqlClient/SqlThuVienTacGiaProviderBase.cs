@@ -243,7 +243,7 @@ namespace CALRILIO.Data.SqlClient
 				{ 
 					if (reader.Read()) 
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -319,7 +319,7 @@ namespace CALRILIO.Data.SqlClient
 				{ 
 					if (reader.Read()) 
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
@@ -436,7 +436,7 @@ namespace CALRILIO.Data.SqlClient
 				{ 
 					if (reader.Read()) 
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				

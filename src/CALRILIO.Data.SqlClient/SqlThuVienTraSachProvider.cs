@@ -98,7 +98,7 @@ namespace CALRILIO.Data.SqlClient
 			
 			database.AddInParameter(commandWrapper, "@Id", DbType.Int32, _id);
 
-			((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequesting(new CommandEventArgs(commandWrapper, "Delete"));
+			this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Delete"));
 			int returnResult = 0;
 			// A transaction manager makes the command run on its connection and transaction;
 			// otherwise the database opens and closes its own connection.
@@ -118,7 +118,7 @@ namespace CALRILIO.Data.SqlClient
 				string entityKey = EntityLocator.ConstructKeyFromPkItems(typeof(ThuVienTraSach), _id);
 				EntityManager.StopTracking(entityKey);
 			}
-			((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequested(new CommandEventArgs(commandWrapper, "Delete"));
+			this.OnDataRequested(new CommandEventArgs(commandWrapper, "Delete"));
 			
 			// Zero affected rows means no row had this Id; any nonzero count converts to true
 			// below.
@@ -204,7 +204,7 @@ namespace CALRILIO.Data.SqlClient
 			TList<ThuVienTraSach> rows = new TList<ThuVienTraSach>();
 			try
 			{
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 				if (transactionManager != null)
 				{
                     reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -221,11 +221,11 @@ namespace CALRILIO.Data.SqlClient
 				{
 					if ( reader.Read() )
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
@@ -270,7 +270,7 @@ namespace CALRILIO.Data.SqlClient
 			DbCommand commandWrapper = StoredProcedureProvider.GetCommandWrapper(database, "dbo.ThuVien_TraSach_Find_Dynamic", typeof(ThuVienTraSachColumn), filters, orderBy, start, pageLength);
 			for (int i = 0; i < filters.Count; i++)
 			{
-				SqlFilterParameter item = (SqlFilterParameter) filters[i];
+				SqlFilterParameter item = filters[i];
 				database.AddInParameter(commandWrapper, item.Name, item.DbType, item.GetValue());
 			}
 			
@@ -278,7 +278,7 @@ namespace CALRILIO.Data.SqlClient
 			IDataReader reader = null;
 			try
 			{
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Find", rows));
 				if (transactionManager != null)
 				{
                     reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -297,11 +297,11 @@ namespace CALRILIO.Data.SqlClient
 				{
 					if ( reader.Read() )
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "Find", rows));
 			}
 			finally
 			{
@@ -340,7 +340,7 @@ namespace CALRILIO.Data.SqlClient
 			TList<ThuVienTraSach> rows = new TList<ThuVienTraSach>();
 			try
 			{
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequesting(new CommandEventArgs(commandWrapper, "GetByMaSinhVien", rows));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetByMaSinhVien", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -357,11 +357,11 @@ namespace CALRILIO.Data.SqlClient
 				{
 					if ( reader.Read() )
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequested(new CommandEventArgs(commandWrapper, "GetByMaSinhVien", rows));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetByMaSinhVien", rows));
 			}
 			finally
 			{
@@ -397,7 +397,7 @@ namespace CALRILIO.Data.SqlClient
 			
 			try
 			{
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", rows));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetAll", rows));
 				if (transactionManager != null)
 				{
                     reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -415,11 +415,11 @@ namespace CALRILIO.Data.SqlClient
 				{
 					if ( reader.Read() )
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetAll", rows));
 			}
 			finally
 			{
@@ -470,7 +470,7 @@ namespace CALRILIO.Data.SqlClient
 			
 			try
 			{
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", rows));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 				if (transactionManager != null)
 				{
                     reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -490,11 +490,11 @@ namespace CALRILIO.Data.SqlClient
 				{
 					if ( reader.Read() )
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetPaged", rows));
 			}
 			catch(Exception)
 			{
@@ -532,7 +532,7 @@ namespace CALRILIO.Data.SqlClient
 			TList<ThuVienTraSach> rows = new TList<ThuVienTraSach>();
 			try
 			{
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequesting(new CommandEventArgs(commandWrapper, "GetById", rows));
+				this.OnDataRequesting(new CommandEventArgs(commandWrapper, "GetById", rows));
 				if (transactionManager != null)
 				{
 					reader = Utility.ExecuteReader(transactionManager, commandWrapper);
@@ -550,11 +550,11 @@ namespace CALRILIO.Data.SqlClient
 				{
 					if ( reader.Read() )
 					{
-						count = (int) reader.GetInt32(0);
+						count = reader.GetInt32(0);
 					}
 				}
 				
-				((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", rows));
+				this.OnDataRequested(new CommandEventArgs(commandWrapper, "GetById", rows));
 			}
 			finally
 			{
@@ -694,7 +694,7 @@ namespace CALRILIO.Data.SqlClient
 			
 			int returnResult = 0;
 			
-			((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequesting(new CommandEventArgs(commandWrapper, "Insert", entity));
+			this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Insert", entity));
 			if (transactionManager != null)
 			{
 				returnResult = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -708,7 +708,7 @@ namespace CALRILIO.Data.SqlClient
 			// @OriginalId even after Id is changed in memory.
 			entity.OriginalId = entity.Id;
 			entity.AcceptChanges();
-			((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequested(new CommandEventArgs(commandWrapper, "Insert", entity));
+			this.OnDataRequested(new CommandEventArgs(commandWrapper, "Insert", entity));
 			
 			// Zero affected rows returns false, though the entity was already marked unchanged
 			// above.
@@ -741,7 +741,7 @@ namespace CALRILIO.Data.SqlClient
 			
 			int returnResult = 0;
 			
-			((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequesting(new CommandEventArgs(commandWrapper, "Update", entity));
+			this.OnDataRequesting(new CommandEventArgs(commandWrapper, "Update", entity));
 			if (transactionManager != null)
 			{
 				returnResult = Utility.ExecuteNonQuery(transactionManager, commandWrapper);
@@ -754,7 +754,7 @@ namespace CALRILIO.Data.SqlClient
 			// The old tracking key is dropped before AcceptChanges, so the tracker does not keep
 			// serving the pre-update instance.
 			if (DataRepository.Provider.EnableEntityTracking)
-				EntityManager.StopTracking(entity.EntityTrackingKey); ;
+				EntityManager.StopTracking(entity.EntityTrackingKey);
 			
 			// This must follow the execute: the next Update then matches on the Id just written.
 			entity.OriginalId = entity.Id;
@@ -762,7 +762,7 @@ namespace CALRILIO.Data.SqlClient
 			// This clears the dirty state even when zero rows were affected; the return value is
 			// the only sign of that.
 			entity.AcceptChanges();
-			((EntityProviderBaseCore<ThuVienTraSach, ThuVienTraSachKey>)this).OnDataRequested(new CommandEventArgs(commandWrapper, "Update", entity));
+			this.OnDataRequested(new CommandEventArgs(commandWrapper, "Update", entity));
 			
 			return Convert.ToBoolean(returnResult);
 		}

@@ -208,10 +208,8 @@ namespace CALRILIO.Data.SqlClient
 			// the procedure as 'abc'.
 			string[] substrings = whereClause.ToLower().Split(new char[] {'|'});
 			
-			char[] cEquals = new char[1];
-			cEquals[0] = '=';
-			char[] cQuote = new char[1];
-			cQuote[0] = '\'';
+			char[] cEquals = { '=' };
+			char[] cQuote = { '\'' };
 			
 			
 			foreach (string s in substrings)
