@@ -18,12 +18,8 @@ using CALRILIO.Data.Bases;
 namespace CALRILIO.Data.SqlClient
 {
 	///<summary>
-	/// SqlClient implementation of <see cref="IThanhVienProvider"/>.
+	/// SqlClient implementation of <see cref="ThanhVienProviderBase"/>.
 	/// </summary>
-	/// <remarks>
-	/// The indexes in the DataReader start at one.  You do not need an extra one
-	///to jump over the primary key, as this is already accounted for.
-	/// </remarks>
 	public abstract class SqlThanhVienProviderBase : ThanhVienProviderBase
 	{
 	

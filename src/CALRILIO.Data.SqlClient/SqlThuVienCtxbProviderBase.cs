@@ -268,8 +268,8 @@ namespace CALRILIO.Data.SqlClient
 		///	Returns a TList&lt;ThuVienCtxb&gt; class.
 		/// </summary>
 		/// <param name="count">The out value of the total number of records</param>
-		/// <param name="_filterParameters">Filter Parameters (Table Filter).</param>
-		/// <param name="_orderBy">Order by expression.</param>
+		/// <param name="parameters">Filter Parameters (Table Filter).</param>
+		/// <param name="orderBy">Order by expression.</param>
 		/// <param name="pageLength">Number of rows to output</param>
 		/// <param name="start">Row number to start the page.  It is zero based</param>
 		/// <returns></returns>
@@ -520,8 +520,8 @@ namespace CALRILIO.Data.SqlClient
 		/// <summary>
 		///	Returns a TList&lt;ThuVienCtxb&gt; class.
 		/// </summary>
-		/// <param name="_whereClause">Filters the results using Sql where Clause</param>
-		/// <param name="_orderBy">Sorts the results using Sql order by clause</param>
+		/// <param name="whereClause">Filters the results using Sql where Clause</param>
+		/// <param name="orderBy">Sorts the results using Sql order by clause</param>
 		/// <param name="pageLength">Number of rows to output</param>
 		/// <param name="start">Row number to start the page.  It is zero based</param>
 		/// <param name="count">Number of items in the result set.  It is out value</param>

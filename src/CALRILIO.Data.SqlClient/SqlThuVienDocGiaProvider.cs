@@ -460,7 +460,7 @@ namespace CALRILIO.Data.SqlClient
 		}
 		
 		///<summary>
-		///	Gets rows from the datasource based on the WHERE clause.e parameter text.
+		///	Gets a row from the datasource based on its primary key MaSinhVien.
 		///</summary>
 		///<param name="transactionManager">A <see cref="TransactionManager"/> object.</param>
 		///<param name="_maSinhVien"> Primary Key.</param>

@@ -28,7 +28,7 @@ namespace CALRILIO.Data.SqlClient
 		/// </summary>
 		/// <param name="connectionString">The connection string to use.</param>
 		/// <param name="useStoredProcedure">If True, methods in this class will use stored procedures. If False, will use dynamic Sql statements.</param>
-		/// <param name="providerInvariantName">The ADO.NET invariant provider name for the provider to use for the connection.  Valid options include System.Data.SqlClient, Oracle.DataAccess.Client, System.Data.Odbc, ec.</param>
+		/// <param name="providerInvariantName">The ADO.NET invariant provider name for the provider to use for the connection.  Valid options include System.Data.SqlClient, Oracle.DataAccess.Client, System.Data.Odbc, etc.</param>
 		public SqlThuVienNhaXuatBanProvider(string connectionString, bool useStoredProcedure, string providerInvariantName) : base (connectionString, useStoredProcedure, providerInvariantName) {}
 		#endregion
 	}

@@ -15,16 +15,6 @@ using CALRILIO.Data;
 using CALRILIO.Data.Bases;
 using CALRILIO.Entities;
 
-///<summary>
-///This class is the base class for any <see cref="TinTucProviderBase"/> implementation.
-///It exposes methods to retrieve the items stored in the TinTuc_Data Source provider's
-///store as <see cref="TList&lt;TinTuc&gt;"/> collection and to access their properties to
-///update them or allow to update the current data source content.
-///</summary>
-///<remarks>
-///See also the <see cref="SqlTinTucProviderBase"/> class as an example.
-///</remarks>
-
 #endregion
 
 namespace CALRILIO.Data.SqlClient
@@ -109,7 +99,7 @@ namespace CALRILIO.Data.SqlClient
 		///<remarks>
 		///	Deletes based on the primary key(s) in the provided <see cref="TinTuc"/> object.
 		///</remarks>
-		///<param name="_id"><see cref="TinTuc"/> object to delete.</param>
+		///<param name="_id">Primary key of the <see cref="TinTuc"/> row to delete.</param>
 		///<param name="transactionManager">A <see cref="TransactionManager"/> object.</param> 
 		///<returns>Returns a Boolean indicating success or failure</returns>
 		public override bool Delete(TransactionManager transactionManager, int _id)
